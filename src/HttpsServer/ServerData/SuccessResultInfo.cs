@@ -1,0 +1,9 @@
+namespace HttpsServer.ServerData
+{
+    public class SuccessResultInfo
+    {
+        public int code;
+        public string message;
+        public string data;
+    }
+}
