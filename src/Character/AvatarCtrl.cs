@@ -7,12 +7,6 @@ namespace Character
     /// One weapon slot described by an explicit config path instead of the default
     /// "&lt;part&gt;_config" lookup.
     /// </summary>
-    public class AvatarWeaponPart
-    {
-        public string Part;
-        public string PartConfig;
-    }
-
     /// <summary>
     /// Builds an avatar from one skeleton prefab plus parts keyed by resource path; each part may
     /// own pendants that are destroyed with it.

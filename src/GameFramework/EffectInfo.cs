@@ -1,6 +1,4 @@
-using GameFramework.BattleView;
 using GameFramework.ObjectPool;
-using GameFramework.UI.MainCity;
 using SimpleJSON;
 using UnityEngine;
 using ResourceManager = GameFramework.ResourceManager;

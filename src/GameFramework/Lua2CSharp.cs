@@ -3,12 +3,10 @@ using DragonBones;
 using FairyGUI;
 using GameFramework.Debugger;
 using GameFramework.NetWork;
-using GameFramework.Plots;
 using GameFramework.Scene;
 using GameFramework.UI;
 using System;
 using System.Net.Sockets;
-using GameFramework.Story;
 using LuaInterface;
 using UnityEngine;
 

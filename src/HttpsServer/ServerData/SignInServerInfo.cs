@@ -1,8 +1,7 @@
 using System.Collections.Generic;
+using LitJson;
 using CymeRio;
 
-using Debugger;
-using CymeRio.Helper;
 namespace HttpsServer.ServerData
 {
     public class SignInServerInfo

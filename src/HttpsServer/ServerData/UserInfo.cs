@@ -1,5 +1,4 @@
 using CymeRio;
-using CymeRio.Helper;
 
 namespace HttpsServer.ServerData
 {

@@ -5,6 +5,7 @@ using UnityEngine.UI;
 
 namespace System.GameProcedureStatus.UI
 {
+    using Text = UnityEngine.UI.Text;
     /// <summary>
     /// Loading screen component. Label fields may be left unassigned, but mainSlider must be set.
     /// </summary>

@@ -3,6 +3,7 @@ using UnityEngine.UI;
 
 namespace System.GameProcedureStatus.UI
 {
+    using Text = UnityEngine.UI.Text;
     public class DownLoadTipView : MonoBehaviour
     {
         public Text TitleText;
