@@ -1,0 +1,9 @@
+namespace GameFramework
+{
+    /// <summary>Which volume setting a sound follows.</summary>
+    public enum VoiceType
+    {
+        Sound,
+        Music,
+    }
+}
