@@ -1,3 +1,4 @@
+using GameFramework.GameFormula;
 using MathParser;
 using Xunit;
 
@@ -12,5 +13,15 @@ public class FormulaTests
         Assert.Equal(3f, parser.GetResult("8-3-2"));
         Assert.Equal(19f, parser.GetResult("lv*lv*2+1"));
         Assert.Equal(0f, parser.GetResult("unknown*5"));
+    }
+
+    [Fact]
+    public void AdditionalFormulasAnswerOnlyAfterInit()
+    {
+        Assert.Equal("0", AdditionalFormula.CalcAdditionalValue(AdditionalFormulaType.SquareCalc, (BigFloat)3, 4).ToString());
+        GameFormulaCtrl.OnInit();
+        Assert.Equal("30000", AdditionalFormula.CalcAdditionalValue(AdditionalFormulaType.SquareCalc, (BigFloat)3, 4).ToString());
+        Assert.Equal("-3", AdditionalFormula.CalcAdditionalValue(AdditionalFormulaType.SquareCalc, (BigFloat)(-3), 4).ToString());
+        Assert.Equal("0", AdditionalFormula.CalcAdditionalValue(AdditionalFormulaType.OfflineCalc, (BigFloat)5).ToString());
     }
 }

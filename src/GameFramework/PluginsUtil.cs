@@ -16,7 +16,7 @@ namespace GameFramework
 
         static AndroidJavaClass m_AndroidJavaClass = null;
         // android 调用java 函数
-        private static void CallJavaFunction(string funcName, params object[] parms)
+        internal static void CallJavaFunction(string funcName, params object[] parms)
         {
             if (m_AndroidJavaClass == null)
                 m_AndroidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");

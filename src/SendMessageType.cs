@@ -1,0 +1,53 @@
+/// <summary>
+/// The HTTP game API's message ids, in the order the Lua export lists them; the numbers are the ids
+/// the server and Lua use.
+/// </summary>
+public enum SendMessageType
+{
+    Unknown,
+    UserServer_ServerNowTimestamp,
+    UserServer_GetUserCoinRecord,
+    TaskServer_FinishTaskInfo,
+    TaskServer_GetRewardTaskInfo,
+    TaskServer_GetTaskInfos,
+    TaskServer_GetTaskStatusInfos,
+    SignInServer_RequestSignInInfo,
+    DoWorkServer_StartWorkingStatus,
+    DoWorkServer_EndWorkingStatus,
+    DoWorkServer_GetWorkingTime,
+    UserServer_GetServerQrcode,
+    UserServer_GetUserTaskInvite,
+    UserServer_GetWeChatUserInfo,
+    UserServer_GetInviteFriendInfo,
+    UserServer_SetUserExtendInfo,
+    UserServer_GetUserExtendInfo,
+    UserServer_GetInviteIncomeInfo,
+    UserServer_GetInviteFatherInfo,
+    UserServer_GetInviteIncomeList,
+    UserServer_GetDogSpecialResult,
+    UserServer_GetMarqueeData,
+    UserServer_GetSpecialDogInfoSelf,
+    UserServer_GetCashTodayRecord,
+    UserServer_GetMarqueeDataInfoReal,
+    UserServer_GetCashTodayRecordReal,
+    UserServer_GetTotalCashRecord,
+    SignInServer_RequestSignInNewInfo,
+    UserServer_TiXianYongHu,
+    UserServer_RequestEnvelopePrizeList,
+    UserServer_RequestEnvelopeStoreList,
+    UserServer_RequestGetEnvelope,
+    UserServer_ReportPlayerLevel,
+    TaskServer_GetRewardNormal,
+    TaskServer_GetRewardMore,
+    TaskServer_GetLevelRewardNormal,
+    TaskServer_GetLevelRewardMore,
+    TaskServer_GetRandomCoin,
+    TaskServer_SignUpdateCoin,
+    SignInServer_GetSignNewRewardSucc,
+
+    // Names NetRequest sends for the same messages as the ones above.
+    Task_GetTiXianInfo = UserServer_TiXianYongHu,
+    ActivityServer_EnvelopePrize = UserServer_RequestEnvelopePrizeList,
+    ActivityServer_EnvelopeStore = UserServer_RequestEnvelopeStoreList,
+    Activity_ServerGetEnvelope = UserServer_RequestGetEnvelope,
+}
