@@ -1,3 +1,4 @@
+using Fsm = GameFramework.Fsm;
 using System.GameProcedureStatus.Help;
 using System.GameProcedureStatus.UI;
 using DG.Tweening;

@@ -1,3 +1,4 @@
+using Fsm = GameFramework.Fsm;
 using System.Collections;
 using Configs;
 using System.GameProcedureStatus.UI;

@@ -1,3 +1,4 @@
+using Fsm = GameFramework.Fsm;
 using GameFramework;
 using GameFramework.Event;
 using GameFramework.Lua;
