@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GameFramework.Task;
-using GameFramework.UISystem;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
