@@ -77,7 +77,7 @@ public class LoadingViewManager : Singleton<LoadingViewManager>
     {
         bool isLogined = TinySDKMgr.IsLogined();
         
-        loadingPanel = Lua2CSharp.OpenFUI(loadingPackage, loadingPackage);
+        loadingPanel = Lua2CSharp.OpenFUI(loadingPackage, loadingPackage, FairyUIType.HUD);
 
         pBar = loadingPanel.inst.GetChild("loadingBar")?.asProgress;
         if (pBar != null)

@@ -46,7 +46,11 @@ namespace FairyGUI
         public NAudioClip(UnityEngine.AudioClip audioClip) { nativeClip = audioClip; }
     }
 
-    public class NTexture { }
+    public class NTexture
+    {
+        public readonly UnityEngine.Texture nativeTexture;
+        public NTexture(UnityEngine.Texture texture) { nativeTexture = texture; }
+    }
     public class PixelHitTestData { }
     public class BitmapFont { }
     public class UpdateContext { }

@@ -18,6 +18,7 @@ namespace FairyGUI
         public EventListener onClick { get { return m_OnClick ??= new EventListener(); } }
 
         public void SetXY(float xv, float yv) { x = xv; y = yv; }
+        public void RemoveFromParent() { parent?.RemoveChild(this); }
 
         public GComponent asCom { get { return this as GComponent; } }
         public GProgressBar asProgress { get { return this as GProgressBar; } }
@@ -89,6 +90,7 @@ namespace FairyGUI
         }
 
         public void Show() { GRoot.inst.AddChild(this); }
+        public void Hide() { RemoveFromParent(); }
     }
 
     public enum ButtonMode { Common, Check, Radio }
@@ -123,7 +125,11 @@ namespace FairyGUI
 
     public class GGroup : GObject { }
 
-    public class GLoader : GObject { }
+    public class GLoader : GObject
+    {
+        public string url;
+        public NTexture texture;
+    }
 
     public class GLoader3D : GObject { }
 }
