@@ -7,7 +7,7 @@ namespace UnityEngine
     public class Transform : Component
     {
         internal Transform m_Parent;
-        internal readonly List<Transform> m_Children = new List<Transform>();
+        internal List<Transform> m_Children = new List<Transform>();
         private Vector3 m_LocalPosition;
         private Vector3 m_LocalScale = Vector3.one;
         private Quaternion m_LocalRotation = Quaternion.identity;
@@ -93,6 +93,9 @@ namespace UnityEngine
 
         public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
         public void SetAsFirstSibling() { SetSiblingIndex(0); }
+
+        /// <summary>A copy starts with a child list of its own (a memberwise copy would share the original's).</summary>
+        internal override void ResetCopy() { m_Children = new List<Transform>(); }
 
         internal void CopyFrom(Transform t)
         {
