@@ -11,8 +11,6 @@ public class DataTests : GameTest
         WriteData("Resources/JsonConfig/std_audio.json", "{\"varList\":[{\"Id\":1,\"Ptype\":0,\"Vol\":1.0,\"ResPath\":\"Audio/bgm\"},{\"Id\":2,\"Ptype\":1,\"Vol\":0.5,\"ResPath\":\"Audio/click\"}]}");
         WriteData("Resources/JsonConfig/std_language.json", "{\"varList\":[{\"key\":\"IDS_COMMON_1\",\"ch\":\"确定\",\"en\":\"OK\"}]}");
         WriteData("Resources/JsonConfig/std_hotfixLanguage.json", "{\"varList\":[{\"key\":\"HOTFIX_COMMON_213\",\"ch\":\"本地版本：{0}\",\"en\":\"Local version: {0}\"},{\"key\":\"HOTFIX_COMMON_1\",\"ch\":\"提示\"}]}");
-        // The stand-in's Resources keeps what it loaded across data folders.
-        Resources.UnloadUnusedAssets();
     }
 
     [Fact]

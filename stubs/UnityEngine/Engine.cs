@@ -38,6 +38,7 @@ namespace UnityEngine.Host
             Application.s_PersistentDataPath = Path.GetFullPath(persistentDataPath).Replace('\\', '/').TrimEnd('/');
             Directory.CreateDirectory(Application.s_PersistentDataPath);
             PlayerPrefs.Reload();
+            Resources.UnloadUnusedAssets();
         }
 
         /// <summary>Destroys every object at once and restarts the clock: a fresh player.</summary>
