@@ -2,7 +2,6 @@ using CymeRio;
 using DG.Tweening;
 using FairyGUI;
 using GameFramework;
-using GameFramework.Event;
 using GameFramework.Scene;
 using HttpsServer.ServerData;
 using System;

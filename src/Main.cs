@@ -3,7 +3,6 @@ using UnityEngine;
 using Config = Configs;
 using ToLuaInterop = System.GameProcedureStatus;
 using GameFramework;
-using GameFramework.Event;
 using GameFramework.Fsm;
 using GameFramework.Procedure;
 using GameFramework.Debugger;

@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace GameFramework
 {
-    public static class Util
+    public static partial class Util
     {
         private static readonly System.Random s_Random = new System.Random();
 

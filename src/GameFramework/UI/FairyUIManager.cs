@@ -138,7 +138,7 @@ namespace GameFramework
                 return null;
             }
             armature.transform.localPosition = pos;
-            armature.AddEventListener(EventObject.COMPLETE, (type, e) => onComplete?.Invoke(armature));
+            armature.AddEventListener(DragonBones.EventObject.COMPLETE, (type, e) => onComplete?.Invoke(armature));
             armature.animation.Play(animname, playtimes);
             return armature;
         }

@@ -1,6 +1,5 @@
 using Fsm = GameFramework.Fsm;
 using GameFramework;
-using GameFramework.Event;
 using GameFramework.Lua;
 using GameFramework.Procedure;
 using UnityEngine;
