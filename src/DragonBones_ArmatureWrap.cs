@@ -1,6 +1,7 @@
 using System;
 using DragonBones;
 using LuaInterface;
+using EventObject = DragonBones.EventObject;
 
 /// <summary>
 /// Binds DragonBones.Armature to Lua. Every callback reads its arguments from the Lua stack,

@@ -88,6 +88,12 @@ namespace LuaInterface
             return LuaDLL.lua_toboolean(L, cursor++);
         }
 
+        // Any other result type (string, struct, object), converted as the wraps convert arguments.
+        public T CheckValue<T>()
+        {
+            return (T)ToLua.Convert(L, cursor++, typeof(T));
+        }
+
         public void EndPCall()
         {
             if (frames.Count > 0) LuaDLL.lua_settop(L, frames.Pop());
