@@ -2,7 +2,6 @@ using System;
 using Configs;
 using HotUpdate;
 using UnityEngine;
-using Constants;
 using BestHTTP;
 
 public class BestHTTPSimpleRequest : BestHTTPRequestBase

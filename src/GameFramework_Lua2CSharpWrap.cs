@@ -122,7 +122,7 @@ public class GameFramework_Lua2CSharpWrap
 				FairyUIType arg2 = (FairyUIType)ToLua.CheckObject(L, 3, typeof(FairyUIType));
 				object[] arg3 = new object[count - 3];
 				for (int i = 0; i < arg3.Length; i++) arg3[i] = ToLua.ToVarObject(L, i + 4);
-				FairyUI o = GameFramework.Lua2CSharp.OpenFUI(arg0, arg1, arg2, arg3);
+				GameFramework.FairyUI o = GameFramework.Lua2CSharp.OpenFUI(arg0, arg1, arg2, arg3);
 				ToLua.PushObject(L, o);
 				return 1;
 			}
@@ -143,7 +143,7 @@ public class GameFramework_Lua2CSharpWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 0);
-			FairyUI o = GameFramework.Lua2CSharp.GetCurrentFUI();
+			GameFramework.FairyUI o = GameFramework.Lua2CSharp.GetCurrentFUI();
 			ToLua.PushObject(L, o);
 			return 1;
 		}
@@ -160,7 +160,7 @@ public class GameFramework_Lua2CSharpWrap
 		{
 			ToLua.CheckArgsCount(L, 1);
 			string arg0 = ToLua.CheckString(L, 1);
-			FairyUI o = GameFramework.Lua2CSharp.GetFUI(arg0);
+			GameFramework.FairyUI o = GameFramework.Lua2CSharp.GetFUI(arg0);
 			ToLua.PushObject(L, o);
 			return 1;
 		}

@@ -1,4 +1,5 @@
 using GameWork.Data;
+using UnityEngine;
 
 /// <summary>
 /// Texts by key in the current language ("en" reads the en column, any other the ch column): the
@@ -22,7 +23,12 @@ public static class Localization
 
     public static void LoadHotFixLanguageData()
     {
-        s_Hotfix = StaticDataLoader.ResourcesLoadData<std_hotfixLanguage>(HotfixPath, true);
+        TextAsset text = Resources.Load<TextAsset>(HotfixPath);
+        s_Hotfix = text == null ? null : LitJson.JsonMapper.ToObject<std_hotfixLanguage>(text.text);
+        if (s_Hotfix != null)
+        {
+            s_Hotfix.FillDic();
+        }
     }
 
     public static string Get(string key)

@@ -8,8 +8,10 @@ public class DataTests : GameTest
 {
     public DataTests()
     {
-        WriteData("Resources/JsonConfig/std_audio.json", "{\"varList\":[{\"Id\":1,\"Ptype\":0,\"Vol\":1.0,\"ResPath\":\"Audio/bgm\"},{\"Id\":2,\"Ptype\":1,\"Vol\":0.5,\"ResPath\":\"Audio/click\"}]}");
-        WriteData("Resources/JsonConfig/std_language.json", "{\"varList\":[{\"key\":\"IDS_COMMON_1\",\"ch\":\"确定\",\"en\":\"OK\"}]}");
+        // Editor mode: ResourceManager reads the tables from Assets/BundleRes.
+        ResourceManager.Instance.IsEditorAsset = true;
+        WriteData("BundleRes/JsonConfig/std_audio.json", "{\"varList\":[{\"Id\":1,\"Ptype\":0,\"Vol\":1.0,\"ResPath\":\"Audio/bgm\"},{\"Id\":2,\"Ptype\":1,\"Vol\":0.5,\"ResPath\":\"Audio/click\"}]}");
+        WriteData("BundleRes/JsonConfig/std_language.json", "{\"varList\":[{\"key\":\"IDS_COMMON_1\",\"ch\":\"确定\",\"en\":\"OK\"}]}");
         WriteData("Resources/JsonConfig/std_hotfixLanguage.json", "{\"varList\":[{\"key\":\"HOTFIX_COMMON_213\",\"ch\":\"本地版本：{0}\",\"en\":\"Local version: {0}\"},{\"key\":\"HOTFIX_COMMON_1\",\"ch\":\"提示\"}]}");
     }
 

@@ -57,10 +57,13 @@ namespace GameFramework
             get { return Application.persistentDataPath + "/log/"; }
         }
 
-        /// <summary>Holds the LuaScript and ToLuaScript folders, unpacked with the resources.</summary>
+        /// <summary>
+        /// Holds the LuaScript and ToLuaScript folders: unpacked with the resources, or in editor
+        /// mode the project's own Lua folder.
+        /// </summary>
         public string LuaRootPath
         {
-            get { return ResourcePath + PlatformFolder + "/Lua"; }
+            get { return Configs.AppConfigMgr.Instance.IsEditorMode ? Application.dataPath + "/Lua" : ResourcePath + PlatformFolder + "/Lua"; }
         }
     }
 

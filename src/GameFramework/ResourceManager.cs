@@ -553,6 +553,11 @@ namespace GameFramework
         private T LoadEditorAsset<T>(string abName) where T : UnityEngine.Object
         {
             T tmp = null;
+            string path = bundleResPath + "/" + Tools.FilePathHelper.RemoveExName(abName);
+            for (int i = 0; i < editorResEx.Length && tmp == null; i++)
+            {
+                tmp = UnityEditor.AssetDatabase.LoadAssetAtPath<T>(path + "." + editorResEx[i]);
+            }
             return tmp;
         }
 

@@ -298,3 +298,17 @@ namespace UnityEngine
         public AssetBundle assetBundle { get { return m_Bundle; } }
     }
 }
+
+namespace UnityEditor
+{
+    /// <summary>The editor's asset database: a project file ("Assets/...", with its extension) read as the asset.</summary>
+    public static class AssetDatabase
+    {
+        public static T LoadAssetAtPath<T>(string assetPath) where T : UnityEngine.Object
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(UnityEngine.Application.dataPath), assetPath);
+            if (!System.IO.File.Exists(file)) return null;
+            return UnityEngine.AssetFile.Load(System.IO.Path.GetFileName(file), System.IO.File.ReadAllBytes(file), typeof(T)) as T;
+        }
+    }
+}

@@ -11,7 +11,7 @@ namespace GameWork.Data
 		public static T ResourcesLoadData<T>(string resPath, bool isFillDic = false) where T : class, IConfigData
 		{
 			T result = default(T);
-			TextAsset textAsset = Resources.Load<TextAsset>(resPath);
+			TextAsset textAsset = ResourceManager.Instance.LoadAssetDataPath<TextAsset>(resPath);
 			bool flag = textAsset != null;
 			if (flag)
 			{
