@@ -1,9 +1,6 @@
 using LuaInterface;
 
-/// <summary>
-/// Registers the wraps in the build, each in the Lua module of its namespace. A wrap that joins the
-/// build later is one Register line in its module.
-/// </summary>
+/// <summary>Registers the wraps, each in the Lua module of its namespace.</summary>
 public static class LuaBinder
 {
 	public static void Bind(LuaState L)
@@ -12,6 +9,10 @@ public static class LuaBinder
 		EventManagerWrap.Register(L);
 		SendMessageTypeWrap.Register(L);
 		UGUIEventListenerWrap.Register(L);
+		NetManagerWrap.Register(L);
+		NetRequestWrap.Register(L);
+		Singleton_LoadingViewManagerWrap.Register(L);
+		LoadingViewManagerWrap.Register(L);
 		AudioEnumsWrap.Register(L);
 		L.BeginModule("AudioEnums");
 		AudioEnums_MusicIdWrap.Register(L);
@@ -33,9 +34,15 @@ public static class LuaBinder
 		GameFramework_AudioCompositeTypeWrap.Register(L);
 		GameFramework_DynamicDownLoadPicWrap.Register(L);
 		GameFramework_EffectLoopTypeWrap.Register(L);
+		GameFramework_EffectInfoWrap.Register(L);
+		GameFramework_GameEffectDataWrap.Register(L);
+		GameFramework_Lua2CSharpWrap.Register(L);
+		GameFramework_ResourceManagerWrap.Register(L);
 		L.BeginModule("Lua");
+		GameFramework_Lua_LuaBehaviourWrap.Register(L);
 		L.EndModule();
 		L.BeginModule("ObjectPool");
+		GameFramework_ObjectPool_NormalPoolWrap.Register(L);
 		L.EndModule();
 		L.EndModule();
 		L.BeginModule("UnityEngine");

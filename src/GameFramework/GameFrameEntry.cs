@@ -53,10 +53,11 @@ namespace GameFramework
 
     internal static class Utility
     {
-        /// <summary>The registered module, or null when there is none.</summary>
+        /// <summary>The module GameComponent registered, or null when there is none or it is gone.</summary>
         internal static T GetSystemModule<T>() where T : GameFrameModule
         {
-            return GameFrameEntry.s_Modules.Find(m => m.GetType() == typeof(T)) as T;
+            GameComponent game = GameComponent.Instance;
+            return game == null ? null : game.GetModule<T>();
         }
     }
 }
