@@ -35,17 +35,37 @@ public abstract class GameTest : IDisposable
         return path;
     }
 
-    /// <summary>Shuts down what an earlier game left and lets GameComponent be made again.</summary>
-    private static void ClearModules()
+    /// <summary>
+    /// Shuts down what an earlier game left and empties the game's process-wide state as a new
+    /// process would have it: the lazily made singletons, the message, timer and update tables.
+    /// </summary>
+    protected static void ClearModules()
     {
         foreach (GameFrameModule module in GameFrameEntry.s_Modules)
         {
             module.Shutdown();
         }
         GameFrameEntry.s_Modules.Clear();
-        const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Static;
+        const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly;
         typeof(GameComponent).GetField("m_IsAlvoTo", flags).SetValue(null, false);
-        typeof(GameComponent).GetField("m_Instance", flags).SetValue(null, null);
+        foreach (Type type in typeof(GameComponent).Assembly.GetTypes())
+        {
+            bool lazy = type.GetProperty("Instance", flags) != null || type.GetMethod("Instance", flags, Type.EmptyTypes) != null;
+            Type owner = type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>) ? type.BaseType : type;
+            foreach (FieldInfo field in owner.GetFields(flags))
+            {
+                if ((lazy || owner != type) && field.FieldType == type && !field.IsInitOnly && !type.ContainsGenericParameters)
+                {
+                    field.SetValue(null, null);
+                }
+            }
+        }
+        foreach (var (type, name) in new[] { (typeof(MsgDispatcher), "s_Handlers"), (typeof(MsgDispatcher), "s_Delayed"),
+            (typeof(TimeManager), "s_Times"), (typeof(UpdateManager), "s_Handles"), (typeof(UpdateManager), "s_LateHandles") })
+        {
+            object table = type.GetField(name, flags).GetValue(null);
+            table.GetType().GetMethod("Clear").Invoke(table, null);
+        }
     }
 
     public virtual void Dispose()

@@ -23,14 +23,6 @@ namespace UnityEngine.Host
         /// <summary>Set by Application.Quit; the host stops playing frames.</summary>
         public static bool QuitRequested { get; internal set; }
 
-        static Engine()
-        {
-            string data = Environment.GetEnvironmentVariable("GAME_DATA_PATH");
-            string persistent = Environment.GetEnvironmentVariable("GAME_PERSISTENT_PATH");
-            Configure(data ?? Path.Combine(Directory.GetCurrentDirectory(), "Assets"),
-                persistent ?? Path.Combine(Directory.GetCurrentDirectory(), "persistent"));
-        }
-
         /// <summary>Points Application.dataPath (StreamingAssets and Resources below it) and persistentDataPath at folders.</summary>
         public static void Configure(string dataPath, string persistentDataPath)
         {

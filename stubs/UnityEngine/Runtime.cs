@@ -20,6 +20,13 @@ namespace UnityEngine
         internal static string s_DataPath;
         internal static string s_PersistentDataPath;
 
+        /// <summary>The settings GAME_DATA_PATH and GAME_PERSISTENT_PATH; by default Assets/ and persistent/ here.</summary>
+        static Application()
+        {
+            Engine.Configure(Environment.GetEnvironmentVariable("GAME_DATA_PATH") ?? "Assets",
+                Environment.GetEnvironmentVariable("GAME_PERSISTENT_PATH") ?? "persistent");
+        }
+
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
         public delegate void LowMemoryCallback();
         public delegate void AdvertisingIdentifierCallback(string advertisingId, bool trackingEnabled, string errorMsg);
@@ -117,6 +124,12 @@ namespace UnityEngine
     public static class PlayerPrefs
     {
         private static readonly Dictionary<string, object> s_Values = new Dictionary<string, object>();
+
+        static PlayerPrefs()
+        {
+            Reload();
+        }
+
         private static string FilePath { get { return Path.Combine(Application.persistentDataPath, "PlayerPrefs.txt"); } }
 
         internal static void Reload()

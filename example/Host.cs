@@ -1,0 +1,95 @@
+// The host's part of the engine, as the player would do it: builds the boot scene (the objects that
+// hold Main, GameGlobal and AdsInit), sets Main's inspector values before Awake, plays frames, sends
+// "GameLogoVideoPlayOver" when the logo video would end, and runs until Application.Quit or a frame
+// limit, then sends OnApplicationQuit. The data and persistent folders come from the settings
+// GAME_DATA_PATH and GAME_PERSISTENT_PATH (see README).
+using System;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.Host;
+
+namespace Example
+{
+    public class Host
+    {
+        /// <summary>How long the scene's logo video plays before its end event.</summary>
+        public const float LogoVideoSeconds = 1f;
+
+        public bool EditorMode;
+        public bool CheckUpdate;
+        public bool Debug;
+        public int TargetFps = 30;
+        public int FrameLimit = -1;
+        public bool RealTime = true;
+
+        public global::Main MainComponent { get; private set; }
+
+        /// <summary>The boot scene. Awake runs as each object becomes active, after its inspector values are set.</summary>
+        public void BuildScene()
+        {
+            var global = new GameObject("GameGlobal");
+            global.SetActive(false);
+            global.AddComponent<GameGlobal>().IsEditorAsset = EditorMode;
+
+            var mainObject = new GameObject("Main");
+            mainObject.SetActive(false);
+            MainComponent = mainObject.AddComponent<global::Main>();
+            MainComponent.SetJenkinsBuildParameter(EditorMode, CheckUpdate);
+            MainComponent.targetFps = TargetFps;
+            MainComponent.debug = Debug;
+
+            var ads = new GameObject("AdsInit");
+            ads.SetActive(false);
+            ads.AddComponent<AdsInit>();
+
+            global.SetActive(true);
+            mainObject.SetActive(true);
+            ads.SetActive(true);
+        }
+
+        /// <summary>Plays frames until Application.Quit or the frame limit; returns the frames played.</summary>
+        public int Run()
+        {
+            BuildScene();
+            int logoFrames = (int)Math.Ceiling(LogoVideoSeconds / Engine.FrameTime);
+            int frame = 0;
+            while (!Engine.QuitRequested && (FrameLimit < 0 || frame < FrameLimit))
+            {
+                if (frame == logoFrames)
+                {
+                    GameFramework.MsgDispatcher.SendMessage("GameLogoVideoPlayOver");
+                }
+                Engine.PlayFrame();
+                frame++;
+                if (RealTime)
+                {
+                    Thread.Sleep((int)(Engine.FrameTime * 1000));
+                }
+            }
+            Engine.Broadcast("OnApplicationQuit");
+            return frame;
+        }
+
+        public static int Main(string[] args)
+        {
+            var host = new Host();
+            for (int i = 0; i < args.Length; i++)
+            {
+                switch (args[i])
+                {
+                    case "--editor": host.EditorMode = true; break;
+                    case "--update": host.CheckUpdate = true; break;
+                    case "--debug": host.Debug = true; break;
+                    case "--frames": host.FrameLimit = int.Parse(args[++i]); break;
+                    default:
+                        Console.Error.WriteLine("usage: [--editor] [--update] [--debug] [--frames N]");
+                        return 2;
+                }
+            }
+            Console.WriteLine("data: " + Application.dataPath + "  persistent: " + Application.persistentDataPath);
+            int frames = host.Run();
+            Console.WriteLine("stopped after " + frames + " frames" + (Engine.QuitRequested ? " (Application.Quit)" : ""));
+            return 0;
+        }
+    }
+}
