@@ -321,8 +321,8 @@ namespace GameFramework.Scene
 
         public const string PrisonCity9 = "PrisonCity9";
 
-        public const string PrisonCity10 = "PrisonCity11";
+        public const string PrisonCity10 = "PrisonCity10";
 
-        public const string PrisonCity11 = "PrisonCity10";
+        public const string PrisonCity11 = "PrisonCity11";
     }
 }
