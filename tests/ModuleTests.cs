@@ -362,4 +362,68 @@ public class ModuleTests : GameTest
             .GetValue(overlay.GetComponent<LogComponent>());
         Assert.Contains(logs, l => l.Contains("<color=red>1:shown</color>"));
     }
+
+    /// <summary>Ids from 1; a handle may remove itself or a later one while the handles run; paused handles wait while delayed messages still arrive.</summary>
+    [Fact]
+    public void UpdateHandlesRemoveThemselvesAndWaitWhilePaused()
+    {
+        var ran = new List<string>();
+        int first = 0, second = 0;
+        first = UpdateManager.AddHandle(() => { ran.Add("first"); UpdateManager.RemoveHandleById(first); UpdateManager.RemoveHandleById(second); });
+        second = UpdateManager.AddHandle(() => ran.Add("second"));
+        int late = UpdateManager.AddLateHandle(() => ran.Add("late"));
+        Assert.True(first >= 1 && second > first && late > second);
+        MsgDispatcher.EventHandler heard = p => ran.Add("message");
+        MsgDispatcher.AddEventListener("delayed", heard);
+        UpdateManager.SetPauseState(true);
+        MsgDispatcher.SendMessageDelay("delayed");
+        Engine.PlayFrame();
+        UpdateManager.SetPauseState(false);
+        Engine.PlayFrames(2);
+        UpdateManager.RemoveHandleById(late);
+        MsgDispatcher.RemoveEventListener("delayed", heard);
+        Assert.Equal(new[] { "message", "first", "late", "late" }, ran);
+    }
+
+    /// <summary>A pool hands idle instances out again, keeps at most its capacity idle, and the pool module releases them when they expire.</summary>
+    [Fact]
+    public void PoolsReuseIdleObjectsUpToCapacityUntilTheyExpire()
+    {
+        ResourceManager.Instance.IsEditorAsset = true;
+        WriteData("BundleRes/Prefabs/a.prefab", "{\"name\":\"a\"}");
+        Utility.GetSystemModule<GameFramework.ObjectPool.ObjectPoolManager>();
+        var parent = new GameObject("pool").transform;
+        var pool = new GameFramework.ObjectPool.NormalPool();
+        pool.CreateObjectPool("test", 1, 10, parent);
+        GameObject a = pool.Spawn("Prefabs/a", true);
+        pool.UnSpawn(a);
+        Assert.False(a.activeSelf);
+        Assert.Same(a, pool.Spawn("Prefabs/a", true));
+        GameObject b = pool.Spawn("Prefabs/a", true);
+        Assert.NotSame(a, b);
+        Assert.Null(pool.Spawn("Prefabs/none", true));
+        pool.UnSpawn(a);
+        pool.UnSpawn(b);
+        Engine.PlayFrame(5);
+        Assert.True(a && !b);
+        Engine.PlayFrame(6);
+        Assert.False(a);
+        GameObject c = pool.Spawn("Prefabs/a", true);
+        pool.DestroyObjectPool();
+        Engine.PlayFrame();
+        Assert.False(c);
+    }
+
+    [Fact]
+    public void AFormThatCannotOpenGivesNoId()
+    {
+        ResourceManager.Instance.IsEditorAsset = true;
+        WriteData("BundleRes/UI/Login.prefab", "{\"name\":\"Login\"}");
+        UIManager ui = Utility.GetSystemModule<UIManager>();
+        Assert.Equal(0, ui.OpenUIForm("UI/None", UIGroupType.Normal));
+        Assert.Equal(0, ui.OpenUIForm("UI/Login", UIGroupType.None));
+        Assert.False(ui.HasUIForm("UI/Login"));
+        ui.CloseUIForm(0);
+        ui.BackUIForm();
+    }
 }
