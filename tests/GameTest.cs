@@ -60,12 +60,24 @@ public abstract class GameTest : IDisposable
                 }
             }
         }
+        // Tables that outlive a game in this process, and what the library stand-ins keep in statics.
         foreach (var (type, name) in new[] { (typeof(MsgDispatcher), "s_Handlers"), (typeof(MsgDispatcher), "s_Delayed"),
-            (typeof(TimeManager), "s_Times"), (typeof(UpdateManager), "s_Handles"), (typeof(UpdateManager), "s_LateHandles") })
+            (typeof(TimeManager), "s_Times"), (typeof(UpdateManager), "s_Handles"), (typeof(UpdateManager), "s_LateHandles"),
+            (typeof(FairyGUI.UIPackage), "s_Packages"), (typeof(TinySDK.TinySDKMgr), "s_LoadedRewards"),
+            (typeof(FairyGUI.GRoot), "s_Inst"), (typeof(DragonBones.UnityFactory), "s_Factory") })
         {
-            object table = type.GetField(name, flags).GetValue(null);
+            FieldInfo field = type.GetField(name, flags);
+            if (field.FieldType == type)
+            {
+                field.SetValue(null, null);
+                continue;
+            }
+            object table = field.GetValue(null);
             table.GetType().GetMethod("Clear").Invoke(table, null);
         }
+        TinySDK.TinySDKMgr.Logout();
+        TimeManager.SetPauseState(false);
+        UpdateManager.SetPauseState(false);
     }
 
     public virtual void Dispose()

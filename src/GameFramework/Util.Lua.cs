@@ -7,11 +7,12 @@ namespace GameFramework
     {
         /// <summary>
         /// Calls the Lua function module.func and returns its results; null when Lua has not started,
-        /// the function is missing or it fails (the failure is logged).
+        /// the function is missing or it fails (the failure is logged). The registered LuaManager is
+        /// used directly, so GameComponent's own OnDestroy can still reach Lua.
         /// </summary>
         public static object[] CallMethod(string module, string func, params object[] args)
         {
-            LuaManager lua = Utility.GetSystemModule<LuaManager>();
+            LuaManager lua = GameFrameEntry.s_Modules.Find(m => m is LuaManager) as LuaManager;
             if (lua == null)
             {
                 return null;
@@ -30,8 +31,7 @@ namespace GameFramework
         /// <summary>Runs Lua's garbage collector.</summary>
         public static void ClearLuaMemory()
         {
-            LuaManager lua = Utility.GetSystemModule<LuaManager>();
-            lua?.LuaGC();
+            (GameFrameEntry.s_Modules.Find(m => m is LuaManager) as LuaManager)?.LuaGC();
         }
     }
 }
