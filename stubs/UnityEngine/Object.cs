@@ -169,9 +169,19 @@ namespace UnityEngine
             foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
                 if (GetComponent(r.m_Type0) == null) AddComponent(r.m_Type0);
             var c = (Component)Activator.CreateInstance(type, true);
+            // As Unity's serializer does, a public UnityEvent field starts as an empty event, not null.
+            foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public))
+                if (f.GetValue(c) == null && IsUnityEvent(f.FieldType)) f.SetValue(c, Activator.CreateInstance(f.FieldType));
             Attach(c);
             if (c is Behaviour b && activeInHierarchy) b.OnHierarchyActive(true);
             return c;
+        }
+
+        private static bool IsUnityEvent(Type t)
+        {
+            for (; t != null; t = t.BaseType)
+                if (t == typeof(Events.UnityEvent) || t.IsGenericType && t.GetGenericTypeDefinition() == typeof(Events.UnityEvent<>)) return true;
+            return false;
         }
 
         private void MakeRectTransform()
