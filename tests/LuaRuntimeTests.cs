@@ -51,6 +51,7 @@ public class LuaRuntimeTests : GameTest
             function main.onInit() main.inited = util.twice(IsWindows and 1 or 2) end
             function main.onApplicationPause(paused) main.paused = paused end
             function main.onApplicationQuit() main.quit = true end
+            function main.onDispose() main.disposed = true end
             function main.fail() error('boom') end");
         lua.SetGlobalValue("IsWindows", true);
         Util.CallMethod("main", "onInit");
@@ -58,15 +59,19 @@ public class LuaRuntimeTests : GameTest
         // The engine's pause reaches main through GameComponent.
         Engine.Broadcast("OnApplicationPause", true);
         Assert.Equal(new object[] { true, true }, new[] { Eval("main.paused"), Eval("main.quit") });
+        Engine.Broadcast("OnApplicationPause", false);
         Assert.NotNull(lua.GetFunction("main.fail"));
         Assert.Null(lua.GetFunction("main.none"));
         Assert.Null(Util.CallMethod("main", "none"));
         // A failing script is reported: logged by Util.CallMethod, thrown as a LuaException by DoString.
         Assert.Null(Util.CallMethod("main", "fail"));
-        Assert.Contains(errors, e => e.Contains("main.lua:7: boom"));
+        Assert.Contains(errors, e => e.Contains("main.lua:8: boom"));
         Assert.Contains("oops", Assert.Throws<LuaException>(() => lua.DoString("error('oops')")).Message);
         lua.DoString("function add(a, b) return a + b, 'sum' end");
         Assert.Equal(new object[] { 5.0, "sum" }, lua.CallFunction("add", 2, 3));
+        Object.Destroy(GameComponent.Instance.gameObject);
+        Engine.PlayFrame();
+        Assert.Equal(true, Eval("main.disposed"));
     }
 
     [Fact]
@@ -151,5 +156,50 @@ public class LuaRuntimeTests : GameTest
         lua.DoString("panel.last.lb:RemoveClick(button)");
         Assert.Throws<LuaException>(() => button.onClick.Invoke());
         Assert.Equal("click true toggle true change ab end ab submit ab", Eval("table.concat(panel.last.log, ' ')"));
+    }
+
+    [Fact]
+    public void TheLooperDrivesLuaEachFrameUntilShutdown()
+    {
+        StartLua(@"
+            main = {frames = 0, late = 0, time = 0}
+            function Update(dt) main.frames = main.frames + 1 main.time = main.time + dt end
+            function LateUpdate() main.late = main.late + 1 end");
+        Engine.PlayFrames(3);
+        Assert.Equal(new object[] { 3.0, 3.0 }, new[] { Eval("main.frames"), Eval("main.late") });
+        Assert.Equal(3 * Engine.FrameTime, (double)Eval("main.time"), 5);
+        // Garbage Lua no longer holds is collected.
+        lua.DoString("junk = {} for i = 1, 100000 do junk[i] = {} end junk = nil");
+        double before = (double)Eval("collectgarbage('count')");
+        Util.ClearLuaMemory();
+        Assert.True((double)Eval("collectgarbage('count')") < before / 2);
+        LuaFunction update = lua.GetFunction("Update");
+        lua.Shutdown();
+        Assert.False(update.IsAlive);
+        Engine.PlayFrame();
+        Assert.Null(Util.CallMethod("main", "onInit"));
+    }
+
+    public class Item { public int id = 7; public string name = "sword"; public bool rare = true; public float weight = 1.5f; }
+    public class Config
+    {
+        public Item item = new Item();
+        public List<int> levels = new List<int> { 10, 20 };
+        public string[] tags = { "a", "b" };
+        public Dictionary<string, int> prices = new Dictionary<string, int> { { "gold", 3 }, { "gem", 1 } };
+        public Dictionary<int, string> names = new Dictionary<int, string> { { 2, "two" } };
+        public string none;
+    }
+
+    [Fact]
+    public void AnObjectWrittenAsALuaTableLoadsInLua()
+    {
+        WriteData("Editor/Mould/Map2Lua/luaMould.txt", "{0} = {1}\n");
+        StartLua("main = {}");
+        WriteData("Lua/LuaScript/config.lua", Obj2Lua.Instance.ToLua("config", new Config()));
+        lua.DoFile("config");
+        Assert.Equal("7 sword true 1.5 10 20 a b 3 1 two nil", Eval(@"table.concat({config.item.id, config.item.name, tostring(config.item.rare),
+            config.item.weight, config.levels[1], config.levels[2], config.tags[1], config.tags[2],
+            config.prices.gold, config.prices.gem, config.names[2], tostring(config.none)}, ' ')"));
     }
 }

@@ -11,7 +11,9 @@ namespace GameFramework
         /// </summary>
         public static object[] CallMethod(string module, string func, params object[] args)
         {
-            LuaManager lua = Utility.GetSystemModule<LuaManager>();
+            // Found among the registered modules rather than through GameComponent.Instance, which
+            // is null from GameComponent.OnDestroy on: main.onDispose is called from there.
+            LuaManager lua = GameFrameEntry.s_Modules.Find(m => m is LuaManager) as LuaManager;
             if (lua == null)
             {
                 return null;
