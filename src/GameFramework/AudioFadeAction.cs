@@ -122,7 +122,7 @@ namespace GameFramework
 
                 if (s_audioSource != null)
                 {
-                    m_MaxVolume = s_audioSource.volume * GetSettingVolume();
+                    m_MaxVolume = s_audioSource.volume;
                 }
                 OnFade(s_audioSource, false, onFadeEnd);
             }

@@ -58,9 +58,10 @@ namespace GameFramework
         public void OnLoadAudios()
         {
             if (m_UpdateId == 0) {
-                UpdateManager.AddHandle(OnUpdate);
+                m_UpdateId = UpdateManager.AddHandle(OnUpdate);
             }
             OnLoadAndroidAudios();
+            OnLoadNativeAudios();
         }
 
         private void OnLoadAndroidAudios()
@@ -70,7 +71,7 @@ namespace GameFramework
             // background music.
             AndroidNativeAudio.makePool(16);//最大的并发播放的短音频媒体数量要<=32。 more than 32 then block other bg music
 
-            List<std_audio_data> std_audio_config = null;
+            List<std_audio_data> std_audio_config = StaticData.GetDataList<std_audio_data>(ConfigType.std_audio);
        
             // With no config, listeners are notified right away, so code waiting for audio never
             // stalls.
@@ -159,6 +160,7 @@ namespace GameFramework
             {
                 string resPath = m_AudioLoadQueue.Dequeue();
                 string owner = string.Empty;
+                m_TickYield = ResourceManager.Instance.WWWLoadAudioClip(resPath, LoadResRecord);
             }
         }
 

@@ -527,15 +527,13 @@ namespace GameFramework
             else
             {
                 InitManifest();
-                // The cache check uses path as passed, but the entry is stored under the lowered
-                // path plus ".ab".
+                path = path.ToLower();
+                path = path + abSuffix;
                 if (m_ResDatas.ContainsKey(path))
                 {
                     return m_ResDatas[path].LoadTextureSprite(n);
                 }
                 AssetBundle ab = null;
-                path = path.ToLower();
-                path = path + abSuffix;
                 ab = GetABFormFile(path);
                 if (ab == null)
                 {

@@ -1,7 +1,8 @@
 // Stand-in for the engine's assets: Resources and AssetBundle read plain files (the blank placeholders
 // of the art): a ".prefab" file is a JSON descriptor of an object tree (names, active flags, the
 // components on each object and the fields to set on them, object references given as paths from the
-// prefab's root); images, sounds and other files become Texture2D/Sprite, AudioClip and TextAsset.
+// prefab's root, or for a mesh or material the name of a blank one); images, sounds and other files
+// become Texture2D/Sprite, AudioClip and TextAsset.
 // An asset bundle is a zip of such files; the manifest bundle holds "AssetBundleManifest.json"
 // ({"bundle": ["dependency", ...]}).
 using System;
@@ -149,6 +150,9 @@ namespace UnityEngine
             if (typeof(Object).IsAssignableFrom(type))
             {
                 string path = v.GetString();
+                // An asset (mesh, material): a blank one of that type, named by the value.
+                if (type == typeof(Material)) return new Material(Shader.Find("Standard")) { name = path };
+                if (type != typeof(GameObject) && !typeof(Component).IsAssignableFrom(type)) { var asset = (Object)Activator.CreateInstance(type); asset.name = path; return asset; }
                 Transform t = string.IsNullOrEmpty(path) || path == "." ? root.transform : root.transform.Find(path);
                 if (t == null) throw new InvalidDataException("prefab reference to a missing object " + path);
                 return type == typeof(GameObject) ? t.gameObject : (object)t.gameObject.GetComponent(type);
