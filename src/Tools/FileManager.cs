@@ -8,7 +8,8 @@ namespace Tools
     /// <summary>
     /// File access by full path. The encrypted files (AppConfig.txt, ResRecord.record, bundled or
     /// downloaded) are stored as the Base64 of their UTF-8 text; the shipped data is written so.
-    /// Writes create the missing folders; deleting what is missing does nothing.
+    /// Writes create the missing folders; deleting or copying what is missing does nothing (the
+    /// update moves its downloaded configs into place even when none were downloaded).
     /// </summary>
     public class FileManager
     {
@@ -126,6 +127,10 @@ namespace Tools
 
         public void CopyFile(string src, string dst)
         {
+            if (!File.Exists(src))
+            {
+                return;
+            }
             CheckFileSavePath(dst);
             File.Copy(src, dst, true);
         }
