@@ -81,7 +81,6 @@ public class UpdateTests : GameTest
 
     private static (string, byte[]) F(string path, string text) => (path, Encoding.UTF8.GetBytes(text));
 
-    /// <summary>What every installed version holds: the (empty) bundle manifest and main.lua, whose onInit marks the game started.</summary>
     private static readonly byte[] s_Manifest = Manifest();
 
     private static byte[] Manifest()
@@ -92,6 +91,7 @@ public class UpdateTests : GameTest
         return zip.ToArray();
     }
 
+    /// <summary>What every installed version holds as well: the (empty) bundle manifest and main.lua, whose onInit marks the game started.</summary>
     private static IEnumerable<(string, byte[])> Base(IEnumerable<(string, byte[])> files) => files.Append(("Android/Android", s_Manifest))
         .Append(F("Android/Lua/LuaScript/main.lua", "main = {onInit = function() started = true end} function isStarted() return started end"));
 
