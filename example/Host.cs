@@ -7,6 +7,7 @@ using System;
 using System.Threading;
 using UnityEngine;
 using UnityEngine.Host;
+using Object = UnityEngine.Object;
 
 namespace Example
 {
@@ -21,6 +22,10 @@ namespace Example
         public int TargetFps = 30;
         public int FrameLimit = -1;
         public bool RealTime = true;
+        /// <summary>Plays the user's part at the download tip: presses its confirm button.</summary>
+        public bool ConfirmTips;
+        private Object m_Seen;
+        private Object m_Confirmed;
 
         public global::Main MainComponent { get; private set; }
 
@@ -61,6 +66,10 @@ namespace Example
                 }
                 Engine.PlayFrame();
                 frame++;
+                if (ConfirmTips)
+                {
+                    PressConfirm();
+                }
                 if (RealTime)
                 {
                     Thread.Sleep((int)(Engine.FrameTime * 1000));
@@ -68,6 +77,22 @@ namespace Example
             }
             Engine.Broadcast("OnApplicationQuit");
             return frame;
+        }
+
+        private void PressConfirm()
+        {
+            var tip = GameObject.Find("DownLoadTipView(Clone)")?.GetComponent<System.GameProcedureStatus.UI.DownLoadTipView>();
+            // A user presses it once it is on screen, a frame after it opens.
+            if (tip != m_Seen)
+            {
+                m_Seen = tip;
+            }
+            else if (tip != null && tip != m_Confirmed)
+            {
+                m_Confirmed = tip;
+                Console.WriteLine("[user] confirm: " + tip.DownTipText?.text);
+                tip.ConfirmBtn.onClick.Invoke();
+            }
         }
 
         public static int Main(string[] args)
@@ -80,9 +105,10 @@ namespace Example
                     case "--editor": host.EditorMode = true; break;
                     case "--update": host.CheckUpdate = true; break;
                     case "--debug": host.Debug = true; break;
+                    case "--confirm": host.ConfirmTips = true; break;
                     case "--frames": host.FrameLimit = int.Parse(args[++i]); break;
                     default:
-                        Console.Error.WriteLine("usage: [--editor] [--update] [--debug] [--frames N]");
+                        Console.Error.WriteLine("usage: [--editor] [--update] [--confirm] [--debug] [--frames N]");
                         return 2;
                 }
             }
