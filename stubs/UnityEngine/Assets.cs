@@ -242,8 +242,6 @@ namespace UnityEngine
             return m_Entries.Keys.Where(k => k != "AssetBundleManifest.json").Select(k => LoadAsset(k)).Where(o => o != null).ToArray();
         }
 
-        public string[] GetAllAssetNames() { return m_Entries.Keys.ToArray(); }
-
         /// <summary>false keeps the assets already loaded from it alive.</summary>
         public void Unload(bool unloadAllLoadedObjects)
         {

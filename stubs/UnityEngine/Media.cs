@@ -179,8 +179,6 @@ namespace UnityEngine
     public class CanvasGroup : Component
     {
         public bool blocksRaycasts { get; set; } = true;
-        public float alpha { get; set; } = 1f;
-        public bool interactable { get; set; } = true;
     }
 
     public class Font : Object
@@ -217,7 +215,6 @@ namespace UnityEngine
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
         public bool loop { get; set; }
-        public bool mute { get; set; }
         public bool playOnAwake { get; set; } = true;
         public float spatialBlend { get; set; }
         public float minDistance { get; set; } = 1f;
@@ -238,7 +235,6 @@ namespace UnityEngine
 
         public void Play() { m_Playing = true; m_StartTime = Time.time; }
         public void Stop() { m_Playing = false; m_Offset = 0f; }
-        public void Pause() { m_Offset = time; m_Playing = false; }
     }
 
     public sealed class GUILayoutOption { }

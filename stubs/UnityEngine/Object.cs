@@ -439,8 +439,6 @@ namespace UnityEngine
             base.ResetCopy();
             typeof(MonoBehaviour).GetField(nameof(m_Coroutines), BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this, new List<Coroutine>());
         }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public class YieldInstruction { }

@@ -36,12 +36,10 @@ namespace UnityEngine
         public static string dataPath { get { return s_DataPath; } }
         public static string streamingAssetsPath { get { return s_DataPath + "/StreamingAssets"; } }
         public static string persistentDataPath { get { return s_PersistentDataPath; } }
-        public static string temporaryCachePath { get { return s_PersistentDataPath + "/cache"; } }
 
         /// <summary>The game's target platform.</summary>
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.Android;
         public static bool isPlaying { get { return true; } }
-        public static bool isEditor { get { return false; } }
         public static string identifier { get; set; } = Environment.GetEnvironmentVariable("GAME_IDENTIFIER") ?? "com.game.client";
         public static string version { get; set; } = "1.0";
         public static int targetFrameRate { get; set; } = -1;
@@ -66,9 +64,6 @@ namespace UnityEngine
         public static void LogWarning(object message) { Write(message, LogType.Warning); }
         public static void LogError(object message) { Write(message, LogType.Error); }
         public static void LogException(Exception exception) { Write(exception, LogType.Exception); }
-        public static void LogFormat(string format, params object[] args) { Write(string.Format(format, args), LogType.Log); }
-        public static void LogErrorFormat(string format, params object[] args) { Write(string.Format(format, args), LogType.Error); }
-        public static void LogWarningFormat(string format, params object[] args) { Write(string.Format(format, args), LogType.Warning); }
 
         private static void Write(object message, LogType type)
         {
@@ -190,7 +185,6 @@ namespace UnityEngine
     {
         private static readonly string[] s_Layers = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
         public static int NameToLayer(string layerName) { return Array.IndexOf(s_Layers, layerName); }
-        public static string LayerToName(int layer) { return layer >= 0 && layer < s_Layers.Length ? s_Layers[layer] : ""; }
     }
 
     public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32 }

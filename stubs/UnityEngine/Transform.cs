@@ -23,7 +23,6 @@ namespace UnityEngine
         public Quaternion localRotation { get { return m_LocalRotation; } set { m_LocalRotation = value; } }
         public Quaternion rotation { get { return m_LocalRotation; } set { m_LocalRotation = value; } }
         public Vector3 localEulerAngles { get { return m_LocalEuler; } set { m_LocalEuler = value; m_LocalRotation = Quaternion.Euler(value.x, value.y, value.z); } }
-        public Vector3 eulerAngles { get { return m_LocalEuler; } set { localEulerAngles = value; } }
         public Vector3 forward { get; set; } = new Vector3(0, 0, 1);
 
         public Vector3 lossyScale
@@ -81,8 +80,6 @@ namespace UnityEngine
             return t;
         }
 
-        public int GetSiblingIndex() { return m_Parent == null ? 0 : m_Parent.m_Children.IndexOf(this); }
-
         public void SetSiblingIndex(int index)
         {
             if (m_Parent == null) return;
@@ -91,8 +88,6 @@ namespace UnityEngine
             list.Insert(Mathf.Clamp(index, 0, list.Count), this);
         }
 
-        public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
-        public void SetAsFirstSibling() { SetSiblingIndex(0); }
 
         /// <summary>A copy starts with a child list of its own (a memberwise copy would share the original's).</summary>
         internal override void ResetCopy() { m_Children = new List<Transform>(); }
@@ -110,12 +105,10 @@ namespace UnityEngine
     public class RectTransform : Transform
     {
         public Vector2 sizeDelta { get; set; }
-        public Vector2 anchoredPosition { get; set; }
         public Vector2 anchorMin { get; set; }
         public Vector2 anchorMax { get; set; }
         public Vector2 offsetMin { get; set; }
         public Vector2 offsetMax { get; set; }
-        public Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);
         public delegate void ReapplyDrivenProperties(RectTransform driven);
     }
 }

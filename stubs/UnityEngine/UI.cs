@@ -91,8 +91,7 @@ namespace UnityEngine.UI
 {
     public class VertexHelper
     {
-        public int currentVertCount { get; private set; }
-        public void Clear() { currentVertCount = 0; }
+        public void Clear() { }
     }
 
     public abstract class Graphic : UIBehaviour
@@ -126,14 +125,10 @@ namespace UnityEngine.UI
     public class Image : MaskableGraphic
     {
         public enum FillMethod { Horizontal = 0, Vertical = 1, Radial90 = 2, Radial180 = 3, Radial360 = 4 }
-        public Sprite sprite { get; set; }
-        public FillMethod fillMethod { get; set; }
-        public float fillAmount { get; set; } = 1f;
     }
 
     public class Selectable : UIBehaviour
     {
-        public bool interactable { get; set; } = true;
     }
 
     public class Button : Selectable

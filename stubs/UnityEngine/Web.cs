@@ -71,10 +71,6 @@ namespace UnityEngine
 
         public T Call<T>(string methodName, params object[] args) { Log(methodName, args); return default(T); }
 
-        public void CallStatic(string methodName, params object[] args) { Log(methodName, args); }
-
-        public T CallStatic<T>(string methodName, params object[] args) { Log(methodName, args); return default(T); }
-
         public T GetStatic<T>(string fieldName)
         {
             if (typeof(T) == typeof(AndroidJavaObject) && fieldName == "currentActivity")
@@ -129,7 +125,6 @@ namespace UnityEngine.Networking
     public class UnityWebRequestAsyncOperation : AsyncOperation
     {
         internal UnityWebRequest m_Request;
-        public UnityWebRequest webRequest { get { return m_Request; } }
         internal override void Tick() { m_Request.Poll(); }
     }
 
@@ -145,7 +140,6 @@ namespace UnityEngine.Networking
         public CertificateHandler certificateHandler { get; set; }
         public bool isDone { get; private set; }
         public string error { get; private set; }
-        public long responseCode { get; private set; }
         public bool isNetworkError { get; private set; }
         public bool isHttpError { get; private set; }
 
@@ -162,7 +156,6 @@ namespace UnityEngine.Networking
         {
             if (isDone || !m_Task.IsCompleted) return;
             (byte[] data, string err, long code) = m_Task.Result;
-            responseCode = code;
             error = err;
             isNetworkError = code == 0;
             isHttpError = code >= 400;
