@@ -1,9 +1,11 @@
 using System;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using GameFramework;
 using GameFramework.Lua;
+using GameFramework.NetWork;
 using GameServerStub;
 using UnityEngine.Host;
 using Xunit;
@@ -89,5 +91,82 @@ public class NetTests : GameTest
         PlayUntilLogEndsWith("s1");
         for (int i = 0; i < 200 && server.ConnectionCount > 0; i++) Thread.Sleep(5);
         Assert.Equal(0, server.ConnectionCount);
+    }
+}
+
+/// <summary>The packet codec: NetBitStream's fields, NetPacket's frame, Encrypt's key and CRC16.</summary>
+public class NetCodecTests
+{
+    [StructLayout(LayoutKind.Sequential)]
+    struct Point { public int x; public float y; }
+
+    [Fact]
+    public void EveryFieldWrittenIsReadBackInOrder()
+    {
+        var w = new NetBitStream();
+        w.WriteByte(200); w.WriteChar('A'); w.WriteBool(true); w.WriteBool(false);
+        w.WriteInt(-5); w.WriteUInt(4000000000); w.WriteShort(-300); w.WriteUShort(65000);
+        w.WriteInt64(-1L << 40); w.WriteInt64Str("123456789012"); w.WriteFloat(1.5f); w.WriteDouble(-2.25);
+        w.WriteString("héllo"); w.WriteString("");
+        w.WriteShort(3); w.WriteBytes(new byte[] { 7, 8, 9 });
+        w.WriteShort(0);
+        w.WriteStruct(new Point { x = 11, y = 0.5f });
+        w.WriteByte(0xFF);
+        Assert.True(w.IsValid);
+        var r = new NetBitStream();
+        r.CopyBytes(w.BYTES.Take(w.BodyLength).ToArray());
+        Assert.Equal(200, r.ReadByte()); Assert.Equal('A', r.ReadChar()); Assert.True(r.ReadBool()); Assert.False(r.ReadBool());
+        Assert.Equal(-5, r.ReadInt()); Assert.Equal(4000000000, r.ReadUInt()); Assert.Equal(-300, r.ReadShort()); Assert.Equal(65000, r.ReadUShort());
+        Assert.Equal((-1L << 40).ToString(), r.ReadInt64AsString()); Assert.Equal("123456789012", r.ReadUInt64AsString());
+        Assert.Equal(1.5f, r.ReadFloat()); Assert.Equal(-2.25, r.ReadDouble());
+        Assert.Equal("héllo", r.ReadString()); Assert.Equal("", r.ReadString());
+        Assert.Equal(new byte[] { 7, 8, 9 }, r.ReadByteArray());
+        Assert.Empty(r.ReadByteArray());
+        Assert.Equal(new Point { x = 11, y = 0.5f }, r.ReadStruct(typeof(Point)));
+        Assert.Equal(-1, r.ReadSbyte());
+        // Past the end a read gives the type's zero and moves nothing.
+        Assert.Equal(0, r.ReadInt());
+        Assert.Null(r.ReadStruct(typeof(Point)));
+        // A body past 0xFFF7 bytes is not written.
+        var big = new NetBitStream();
+        big.WriteBytes(new byte[0xFFF8]);
+        Assert.False(big.IsValid);
+    }
+
+    [Fact]
+    public void APacketIsFramedAndUnpackedAsTheWireHasIt()
+    {
+        var sent = new NetPacket(1001, new byte[] { 1, 2, 3 });
+        byte[] wire = sent.GetData().Take(sent.BodyLength).ToArray();
+        Assert.Equal("00-0F-03-E9-08-00-00-00-00-00-00-00-01-02-03", BitConverter.ToString(wire));
+        var got = new NetPacket();
+        got.UnPacket(ref wire, wire.Length);
+        Assert.Equal(1001, got.MsgId);
+        Assert.Equal(new byte[] { 1, 2, 3 }, got.GetBuffer);
+    }
+
+    [Fact]
+    public void EncryptBuildsItsKeyFromBothSaltsAndChecksItWithCrc16()
+    {
+        // CRC-16/KERMIT: the check value of "123456789".
+        Assert.Equal(0x2189, Encrypt.CRC16(Encoding.ASCII.GetBytes("123456789"), 9));
+        var coder = new Encrypt();
+        byte[] data = { 1, 2, 3, 4, 5 }, coded = new byte[5];
+        Assert.False(coder.Encode(data, 5, ref coded));
+        coder.SetSelfSalt(0);
+        Assert.Equal(0, coder.GetSelfSalt());
+        coder.SetSelfSalt(0x1234);
+        coder.SetTargetSalt(0x0F0F);
+        int key = (0x1234 ^ 0x0F0F) + 8254;
+        Assert.Equal(key, coder.GetKey());
+        Assert.True(coder.IsKeyCrcCorrect(Encrypt.CRC16(BitConverter.GetBytes(key), 4)));
+        Assert.True(coder.Encode(data, 5, ref coded));
+        byte[] k = BitConverter.GetBytes(key);
+        Assert.Equal(data.Select((b, i) => (byte)(b ^ k[i & 3])), coded);
+        // With no salt of its own, SetTargetSalt makes one.
+        var other = new Encrypt();
+        other.SetTargetSalt(7);
+        Assert.NotEqual(0, other.GetSelfSalt());
+        Assert.Equal((other.GetSelfSalt() ^ 7) + 8254, other.GetKey());
     }
 }

@@ -533,6 +533,7 @@ namespace GameFramework.NetWork
             int length = ReadShort();
             byte[] dstBytes = new byte[length];
             Utils.CopyTo(ref _mBytes, out dstBytes, _bodyLenght, length);
+            _bodyLenght += length;
             return dstBytes;
         }
 

@@ -638,7 +638,7 @@ namespace GameFramework.NetWork
 
             dst = new byte[len];
 
-            for (int i = 0; i < source.Length; i++)
+            for (int i = 0; i < len; i++)
             {
 
                 dst[i] = source[i + index];
