@@ -169,6 +169,7 @@ public class AdsInit : MonoBehaviour
     }
     private void OnReceiveUserInfo()
     {
+        GlobalStaticData.UserInfoData = CymeRio.Json.ToObject<HttpsServer.ServerData.UserInfo>(TinySDKMgr.UserInfoJson);
         Dictionary<string,int> _GoldParm = new Dictionary<string, int>();
         // Fired with an empty dictionary, so listeners get no user data from it.
         EventManager.Fire("UpdatePlayerUserInfo", _GoldParm);

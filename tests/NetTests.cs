@@ -49,7 +49,7 @@ public class NetTests : GameTest
             Thread.Sleep(5);
             Engine.PlayFrame();
         }
-        Assert.EndsWith(tail, Log());
+        Assert.True(Log().EndsWith(tail), Log());
     }
 
     [Fact]
@@ -91,6 +91,9 @@ public class NetTests : GameTest
         PlayUntilLogEndsWith("s1");
         for (int i = 0; i < 200 && server.ConnectionCount > 0; i++) Thread.Sleep(5);
         Assert.Equal(0, server.ConnectionCount);
+        // A disconnect of the client's own reports no error.
+        Engine.PlayFrames(3);
+        Assert.EndsWith("s1", Log());
     }
 }
 

@@ -54,7 +54,7 @@ namespace GameFramework {
         {
             if (sdkNode != null)
             {
-                Debug.Log("将要传输给安卓的数据为：" + eventValues);
+                Debug.Log("将要传输给安卓的数据为：" + string.Join(",", eventValues));
             }
         }
 	}

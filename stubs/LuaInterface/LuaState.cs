@@ -73,6 +73,8 @@ return {
         readonly Dictionary<Type, int> classRefs = new Dictionary<Type, int>();
         readonly Dictionary<Type, int> metaCache = new Dictionary<Type, int>();
         internal readonly Dictionary<string, Type> typesByName = new Dictionary<string, Type>();
+        /// <summary>The delegate made for each Lua function (by type), so that handing the same function again gives an equal delegate.</summary>
+        internal readonly Dictionary<(Type, IntPtr), Delegate> delegates = new Dictionary<(Type, IntPtr), Delegate>();
         internal readonly ConcurrentQueue<int> unrefQueue = new ConcurrentQueue<int>();
         readonly Stack<int> regStack = new Stack<int>();
         int wrapRef, indexRef, newindexRef, classmetaRef, getRef, setRef, uboxRef, globalsRef, preloadRef;

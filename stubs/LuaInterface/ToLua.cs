@@ -75,7 +75,14 @@ namespace LuaInterface
                     break;
                 case LuaTypes.Function:
                     if (t == typeof(LuaFunction)) return ToVarObject(L, pos);
-                    if (typeof(Delegate).IsAssignableFrom(t)) return DelegateCreators.Create(t, (LuaFunction)ToVarObject(L, pos), null, false);
+                    if (typeof(Delegate).IsAssignableFrom(t))
+                    {
+                        // The same function gives the same delegate, so a handler added from Lua (AddOneReceiveCallBack(type, f)) is removed by handing f again.
+                        var made = LuaState.Get(L).delegates;
+                        (Type, IntPtr) key = (t, LuaDLL.lua_topointer(L, pos));
+                        if (!made.TryGetValue(key, out Delegate made1)) made[key] = made1 = DelegateCreators.Create(t, (LuaFunction)ToVarObject(L, pos), null, false);
+                        return made1;
+                    }
                     break;
                 case LuaTypes.UserData:
                     object o = LuaState.Get(L).GetUserData(L, pos);

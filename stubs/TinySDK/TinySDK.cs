@@ -50,12 +50,16 @@ namespace TinySDK
             TinySDKCallBackCenter.OnLoginEvent?.Invoke(LoginType.WeChat, true);
         }
 
-        /// <summary>The user signs out in the SDK: IsLogined turns false and OnLoginOutEvent(true) is raised.</summary>
+        /// <summary>
+        /// The user signs out in the SDK: IsLogined turns false, no ad stays loaded, and
+        /// OnLoginOutEvent(true) is raised. Tests call it to start the SDK afresh.
+        /// </summary>
         public static void Logout()
         {
             Debug.Log("TinySDK Logout");
             s_Logined = false;
             UserInfoJson = null;
+            s_LoadedRewards.Clear();
             TinySDKCallBackCenter.OnLoginOutEvent?.Invoke(true);
         }
 

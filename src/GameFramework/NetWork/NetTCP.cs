@@ -315,18 +315,21 @@ namespace GameFramework.NetWork
                 if (null == _mSocket)
                     return;
 
-                if (_mSocket.Connected)
+                // Cleared before the close, so the receive the close completes ends quietly
+                // instead of reporting a disconnect.
+                Socket socket = _mSocket;
+                _mSocket = null;
+                if (socket.Connected)
                 {
-                    _mSocket.Shutdown(SocketShutdown.Receive);
-                    _mSocket.Close(timeout);
+                    socket.Shutdown(SocketShutdown.Receive);
+                    socket.Close(timeout);
                 }
                 else
                 {
-                    _mSocket.Close();
+                    socket.Close();
                 }
                 _mOffset = 0;
                 NetMsgFactory.Release();
-                _mSocket = null;
                 Init();
             }
             catch (Exception ex)
