@@ -167,6 +167,13 @@ public class SdkTests : GameTest
         Engine.PlayFrame();
         Assert.Equal(2, Loads("440002"));
         Assert.Equal(1, Loads("440001"));
+        // An ad of another pool used up: the finish still resets only the last requested pool, and the
+        // other pool finds its ad gone at its 10 s check and loads it again.
+        TinySDKMgr.ShowReward("440001");
+        Engine.PlayFrame(11f);
+        Engine.PlayFrame();
+        Assert.Equal(2, Loads("440001"));
+        Assert.Equal(2, Loads("440002"));
         Assert.Equal("440002", AdsInit.GetAdsBannerByType(AdsBannerType.FlyerBridPanel));
         Assert.Equal("440005", AdsInit.GetAdsBannerByType(AdsBannerType.DailyTask));
         Assert.Equal("", AdsInit.GetAdsBannerByType((AdsBannerType)99));
