@@ -41,16 +41,18 @@ public class NetTests : GameTest
 
     string Log() { return (string)lua.CallFunction("logText")[0]; }
 
-    /// <summary>Plays frames (sleeping briefly between them, for the sockets) until the Lua log ends with the text.</summary>
-    void PlayUntilLogEndsWith(string tail)
+    /// <summary>Plays frames (sleeping briefly between them, for the sockets) until the Lua log is done.</summary>
+    void PlayUntil(Func<string, bool> done)
     {
-        for (int i = 0; i < 400 && !Log().EndsWith(tail); i++)
+        for (int i = 0; i < 400 && !done(Log()); i++)
         {
             Thread.Sleep(5);
             Engine.PlayFrame();
         }
-        Assert.True(Log().EndsWith(tail), Log());
+        Assert.True(done(Log()), Log());
     }
+
+    void PlayUntilLogEndsWith(string tail) { PlayUntil(log => log.EndsWith(tail)); }
 
     [Fact]
     public void LuaConnectsSendsReceivesAndReconnectsOverTcp()
@@ -94,6 +96,19 @@ public class NetTests : GameTest
         // A disconnect of the client's own reports no error.
         Engine.PlayFrames(3);
         Assert.EndsWith("s1", Log());
+    }
+
+    [Fact]
+    public void AConnectThatFailsReportsNesConnect()
+    {
+        StartLua();
+        int port = server.Port;
+        server.Dispose();
+        lua.DoString($"Net.ConnectNet('127.0.0.1', {port})");
+        PlayUntil(log => log.StartsWith("s2") && log.Contains("s1") && log.Contains("e1"));
+        // Only a literal IP address is taken.
+        lua.DoString("Net.ConnectNet('game.example', 1)");
+        PlayUntil(log => log.EndsWith("s2 e1"));
     }
 }
 
