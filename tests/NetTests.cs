@@ -54,6 +54,14 @@ public class NetTests : GameTest
 
     void PlayUntilLogEndsWith(string tail) { PlayUntil(log => log.EndsWith(tail)); }
 
+    /// <summary>Waits until the client has read what the server pushed, so the next push comes in a read of its own.</summary>
+    static void WaitRead()
+    {
+        Thread.Sleep(10);
+        var socket = Utility.GetSystemModule<NetWorkManager>().GetTCPSocket();
+        for (int i = 0; i < 200 && socket.Available > 0; i++) Thread.Sleep(5);
+    }
+
     [Fact]
     public void LuaConnectsSendsReceivesAndReconnectsOverTcp()
     {
@@ -69,14 +77,12 @@ public class NetTests : GameTest
         // A frame split across reads.
         byte[] split = LoopbackServer.Frame(9, Encoding.ASCII.GetBytes("yz"));
         server.Push(split.Take(5).ToArray());
-        Thread.Sleep(50);
-        Engine.PlayFrames(3);
+        WaitRead();
         server.Push(split.Skip(5).ToArray());
         PlayUntilLogEndsWith("r9:yz");
         // A length below the header size drops what is buffered; the next frame still arrives.
         server.Push(new byte[] { 0, 4, 0, 10 });
-        Thread.Sleep(100);
-        Engine.PlayFrames(3);
+        WaitRead();
         server.Push(LoopbackServer.Frame(11, Encoding.ASCII.GetBytes("ok")));
         PlayUntilLogEndsWith("r9:yz r11:ok");
         // The server closes: the status drops to NS_NONE and onErrorMsg reports NES_DISCONNECT.
