@@ -21,9 +21,7 @@ public class AssetTests : GameTest
 
     public AssetTests()
     {
-        // The managers are static singletons: each test starts with new ones and empty pools.
-        typeof(ResourceManager).GetField("_Instance", Static).SetValue(null, null);
-        typeof(AudioResManager).GetField("_Instance", Static).SetValue(null, null);
+        // The pools are static: each test starts with empty ones.
         Lua2CSharp.OnDisposeEffect();
         CommonPool.ClearCommonPool();
         GameAudioCreate.ClearAudioPool();

@@ -20,10 +20,8 @@ public class SdkTests : GameTest
 
     public SdkTests()
     {
-        // The SDK, the session data and these singletons are static: each test starts them afresh.
-        TinySDKMgr.Logout();
+        // The session data is static: each test starts without a user.
         GlobalStaticData.UserInfoData = null;
-        typeof(NetManager).GetField("m_Instance", Static).SetValue(null, null);
         Application.logMessageReceived += OnLog;
     }
 
@@ -114,7 +112,6 @@ public class SdkTests : GameTest
     {
         WriteData("Resources/Loading/loading.json", LoadingPackage);
         WriteData("Resources/Loading/loading_res.json", @"{""name"": ""loading_res""}");
-        typeof(Singleton<LoadingViewManager>).GetField("m_Instance", Static).SetValue(null, null);
         new GameObject("AdsInit").AddComponent<AdsInit>();
         StartLua("NetManager.Instance:OnInitNetManager() main = {openMainHud = function() hud = true end}");
         // As Main starts it.
@@ -188,7 +185,6 @@ public class SdkTests : GameTest
     [Fact]
     public void TheSdkManagerAndVibratorReachTheAndroidSide()
     {
-        typeof(SDKManager).GetField("_Instance", Static).SetValue(null, null);
         SDKManager.Instance.AFEventSubmit("level", "3");
         Assert.Empty(logs);
         SDKManager.Instance.Init();

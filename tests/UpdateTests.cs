@@ -30,14 +30,6 @@ public class UpdateTests : GameTest
 
     public UpdateTests()
     {
-        // The patch driver keeps its run (the CDN URLs, a tip left waiting); each test is a new run.
-        FieldInfo instance = typeof(UpdatePackManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static);
-        if (instance.GetValue(null) is UpdatePackManager old)
-        {
-            MsgDispatcher.RemoveEventListener("USER_ENTER_DOWNLOAD_RES", (MsgDispatcher.EventHandler)typeof(UpdatePackManager)
-                .GetMethod("EnterDownLoadRes", BindingFlags.NonPublic | BindingFlags.Instance).CreateDelegate(typeof(MsgDispatcher.EventHandler), old));
-        }
-        instance.SetValue(null, null);
         Directory.CreateDirectory(CdnRoot);
         m_Cdn = new CdnServer(CdnRoot);
         WriteData("Resources/JsonConfig/std_hotfixLanguage.json", "{\"varList\":[" + string.Join(",", new[]
