@@ -170,12 +170,17 @@ public class AssetTests : GameTest
             + "{\"Id\":2,\"Atype\":1,\"Ptype\":1,\"Vol\":0.5,\"ResPath\":\"Audio/click\"}]}");
         WriteData("BundleRes/Prefabs/Audio/NormalAudio.prefab", File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../../Assets/BundleRes/Prefabs/Audio/NormalAudio.prefab")));
         WriteBytes("StreamingAssets/Audio/bgm.mp3", Wav(3));
-        WriteBytes("StreamingAssets/Audio/click.mp3", Wav(1));
         SettingManager.MusicVolume = 0.5f;
         StaticData.OnInit();
         bool loaded = false;
         int handles = UpdateHandles();
         AudioResManager.Instance.OnAudioResLoadFinishHandle += () => loaded = true;
+        AudioResManager.Instance.OnLoadAudios();
+        Engine.PlayFrames(4);
+        // A clip with no file is not loaded, so the table is not reported loaded until a later load finds it.
+        Assert.False(loaded);
+        Assert.Null(AudioTools.LoadAudioClip("Audio/click"));
+        WriteBytes("StreamingAssets/Audio/click.mp3", Wav(1));
         AudioResManager.Instance.OnLoadAudios();
         Engine.PlayFrames(4);
         Assert.True(loaded);

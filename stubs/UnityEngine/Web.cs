@@ -53,8 +53,13 @@ namespace UnityEngine
         public string error { get { return m_Task.Result.error; } }
         public AssetBundle assetBundle { get { return m_Bundle ?? (m_Bundle = AssetBundle.LoadFromMemory(m_Task.Result.data)); } }
 
+        /// <summary>A clip of the fetched data; none when the fetch brought no data.</summary>
         public AudioClip GetAudioClip(bool threeD, bool stream)
         {
+            if (m_Task.Result.data == null || m_Task.Result.data.Length == 0)
+            {
+                return null;
+            }
             return AudioClip.FromBytes(Path.GetFileNameWithoutExtension(new Uri(url, UriKind.RelativeOrAbsolute).IsAbsoluteUri ? new Uri(url).LocalPath : url), m_Task.Result.data);
         }
 
