@@ -209,9 +209,10 @@ public class ModuleTests : GameTest
             current[4] = ui.GetCurrentFUI() == bag
             ui.CloseFUI('home')
             current[5] = ui.GetFUI('home') == nil
+            current[6] = ui.OpenFUI('bag', 'NoSuchPage', 1) == nil and ui.GetFUI('bag') == bag
             ui.CreateGObject('bag', 'item', function(obj) made = obj end)");
         Assert.Equal(true, Get("inited"));
-        Assert.Equal(new object[] { true, true, true, true, true }, Enumerable.Range(1, 5).Select(i => Get("current[" + i + "]")));
+        Assert.Equal(new object[] { true, true, true, true, true, true }, Enumerable.Range(1, 6).Select(i => Get("current[" + i + "]")));
         var bag = (FairyUI)Get("bag");
         Assert.Same(bag.inst, bag.window.contentPane);
         Assert.Same(GRoot.inst, bag.window.parent);
@@ -334,6 +335,7 @@ public class ModuleTests : GameTest
         var skin = typeof(Armature).GetField("m_Skin", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
         Assert.Same(UnityFactory.factory.GetArmatureData("Dragon/hero2").defaultSkin, skin.GetValue(arm.armature));
         Assert.Equal(new Vector3(1, 2, 0), arm.transform.localPosition);
+        Assert.Same(arm.gameObject, ((GLoader3D)Get("loader3d")).wrapTarget);
         Engine.PlayFrames(40);
         Assert.Same(arm, Get("played"));
     }

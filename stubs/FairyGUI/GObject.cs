@@ -131,5 +131,14 @@ namespace FairyGUI
         public NTexture texture;
     }
 
-    public class GLoader3D : GObject { }
+    /// <summary>Shows a GameObject it is given to wrap; the stand-in holds it.</summary>
+    public class GLoader3D : GObject
+    {
+        public UnityEngine.GameObject wrapTarget { get; private set; }
+
+        public void SetWrapTarget(UnityEngine.GameObject gameObject, bool cloneMaterial, int width, int height)
+        {
+            wrapTarget = gameObject;
+        }
+    }
 }

@@ -62,13 +62,13 @@ namespace GameFramework
 
         public FairyUI OpenUI(string pkgname, string pageName, FairyUIType uitype, object[] args)
         {
-            HidePage(pkgname);
             GComponent com = UIPackage.CreateObject(pkgname, pageName)?.asCom;
             if (com == null)
             {
                 Util.LogError("OpenUI: no page " + pageName + " in package " + pkgname);
                 return null;
             }
+            HidePage(pkgname);
             var ui = new FairyUI { inst = com, pkgName = pkgname, window = uitype == FairyUIType.WINDOWS ? new Window() : null };
             FairyRoot.Instance.SetRoot(com, uitype, ui.window);
             m_Pages[pkgname] = ui;
@@ -128,7 +128,7 @@ namespace GameFramework
             }
         }
 
-        /// <summary>Plays the armature named fileName at pos; onComplete gets it when the plays end.</summary>
+        /// <summary>Plays the armature named fileName in the loader at pos; onComplete gets it when the plays end.</summary>
         public UnityArmatureComponent PlayDragonBone(GLoader3D loader, Vector2 pos, string fileName, string animname, int playtimes, Action<UnityArmatureComponent> onComplete)
         {
             UnityArmatureComponent armature = UnityFactory.factory.BuildArmatureComponent(fileName);
@@ -137,6 +137,7 @@ namespace GameFramework
                 Util.LogError("PlayDragonBone: no armature " + fileName);
                 return null;
             }
+            loader.SetWrapTarget(armature.gameObject, false, 0, 0);
             armature.transform.localPosition = pos;
             armature.AddEventListener(DragonBones.EventObject.COMPLETE, (type, e) => onComplete?.Invoke(armature));
             armature.animation.Play(animname, playtimes);
