@@ -101,13 +101,13 @@ public class AssetTests : GameTest
         Assert.Equal(new[] { "A", "B" }, Res.ResourceLoadAll<TextAsset>("JsonConfig").Select(t => t.text));
 
         Bundle("Android", ("AssetBundleManifest.json", "{\"prefabs/hero.ab\":[\"materials/common.ab\"],\"materials/common.ab\":[],"
-            + "\"config/lines.ab\":[],\"ui/atlas/common.ab\":[],\"ui/tex/bg.ab\":[],\"prefabs/items\":[]}"));
+            + "\"config/lines.ab\":[],\"ui/atlas/common.ab\":[],\"ui/tex/bg.ab\":[],\"prefabs/items.ab\":[]}"));
         Bundle("prefabs/hero.ab", ("hero.prefab", "{\"name\":\"Hero\"}"));
         Bundle("materials/common.ab", ("common.mat", ""));
         Bundle("config/lines.ab", ("lines.txt", "a\nb"));
         Bundle("ui/atlas/common.ab", ("icon.png", Png(32, 16)));
         Bundle("ui/tex/bg.ab", ("bg.png", Png(64, 48)));
-        Bundle("prefabs/items", ("sword.prefab", "{\"name\":\"Sword\"}"));
+        Bundle("prefabs/items.ab", ("sword.prefab", "{\"name\":\"Sword\"}"));
 
         Object loaded = null;
         UpdateManager.Instance.StartCoroutine(Res.LoadAssetDataPathAsync<Object>("Prefabs/Hero.prefab", o => loaded = o));

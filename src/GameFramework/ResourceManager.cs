@@ -482,7 +482,7 @@ namespace GameFramework
                 InitManifest();
                 string path = System.IO.Path.GetDirectoryName(abName);
                 path = Tools.StringTools.ChangePathFormat(path);
-                path = path.ToLower();
+                path = path.ToLower() + abSuffix;
                 string fileName = System.IO.Path.GetFileName(abName);
                 if (m_ResDatas.ContainsKey(path))
                 {
