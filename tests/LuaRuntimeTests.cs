@@ -135,6 +135,7 @@ public class LuaRuntimeTests : GameTest
         StartLua(Panel + @"
             function panel:onBaseInit()
                 self.lb:AddClick(button, function(self, go) self:add('click ' .. tostring(go == button)) end)
+                self.lb:AddClick(image, function(self, go) self:add('image') end)
                 self.lb:AddToggle(toggle, function(go, on) panel.last:add('toggle ' .. tostring(on)) end)
                 self.lb:AddInputFieldEndEditHandler(input, function(text) panel.last:add('end ' .. text) end)
                 self.lb:AddInputFieldValueChangedHandler(input, function(text) panel.last:add('change ' .. text) end)
@@ -146,16 +147,22 @@ public class LuaRuntimeTests : GameTest
         lua.SetGlobalValue("button", button.gameObject);
         lua.SetGlobalValue("toggle", toggle.gameObject);
         lua.SetGlobalValue("input", input.gameObject);
+        var image = new GameObject("icon");
+        lua.SetGlobalValue("image", image);
         new GameObject("Panel").AddComponent<LuaBehaviour>();
         button.onClick.Invoke();
+        image.GetComponent<UGUIEventListener>().OnPointerClick(null);
         toggle.isOn = true;
         input.text = "ab";
         input.onEndEdit.Invoke("ab");
         // Enter typed in the field submits it.
         Assert.Equal('\0', input.onValidateInput("ab", 2, '\n'));
+        // After RemoveClick and ClearClick a click calls nothing.
         lua.DoString("panel.last.lb:RemoveClick(button)");
-        Assert.Throws<LuaException>(() => button.onClick.Invoke());
-        Assert.Equal("click true toggle true change ab end ab submit ab", Eval("table.concat(panel.last.log, ' ')"));
+        button.onClick.Invoke();
+        lua.DoString("panel.last.lb:ClearClick()");
+        image.GetComponent<UGUIEventListener>().OnPointerClick(null);
+        Assert.Equal("click true image toggle true change ab end ab submit ab", Eval("table.concat(panel.last.log, ' ')"));
     }
 
     [Fact]

@@ -14,6 +14,7 @@ namespace GameFramework.Lua
         [SerializeField]
         private string m_TabName = string.Empty;
         private Dictionary<string, LuaFunction> buttons = new Dictionary<string, LuaFunction>();
+        private Dictionary<string, Action> clickRemovers = new Dictionary<string, Action>();
         private Dictionary<LuaTable, List<string>> bindedItems = new Dictionary<LuaTable, List<string>>();
         protected void Awake()
         {
@@ -68,9 +69,11 @@ namespace GameFramework.Lua
             Button btn = go.GetComponent<Button>();
             if (btn != null)
             {
-                btn.onClick.AddListener(() => {
+                UnityEngine.Events.UnityAction call = () => {
                     luafunc.Call<LuaTable, GameObject>(m_Self, go);
-                });
+                };
+                btn.onClick.AddListener(call);
+                clickRemovers[go.name] = () => btn.onClick.RemoveListener(call);
             }
             else
             {
@@ -82,6 +85,7 @@ namespace GameFramework.Lua
                     {
                         luafunc.Call<LuaTable, GameObject>(m_Self, go);
                     };
+                    clickRemovers[go.name] = () => listen.onClick = null;
                 }
             }
         }
@@ -141,6 +145,11 @@ namespace GameFramework.Lua
                 luafunc = null;
                 buttons.Remove(go.name);
             }
+            if (clickRemovers.TryGetValue(go.name, out Action removeClick))
+            {
+                removeClick();
+                clickRemovers.Remove(go.name);
+            }
         }
 
         public void ClearClick()
@@ -153,6 +162,11 @@ namespace GameFramework.Lua
                 }
             }
             buttons.Clear();
+            foreach (Action removeClick in clickRemovers.Values)
+            {
+                removeClick();
+            }
+            clickRemovers.Clear();
         }
 
         /// <summary>
