@@ -1,7 +1,7 @@
 // The host's part of the engine, as the player would do it: builds the boot scene (the objects that
 // hold Main, GameGlobal and AdsInit), sets Main's inspector values before Awake, plays frames, sends
 // "GameLogoVideoPlayOver" when the logo video would end, and runs until Application.Quit or a frame
-// limit, then sends OnApplicationQuit. The data and persistent folders come from the settings
+// limit, then quits: sends OnApplicationQuit and ends the scene. The data and persistent folders come from the settings
 // GAME_DATA_PATH and GAME_PERSISTENT_PATH (see README).
 using System;
 using System.Threading;
@@ -75,8 +75,15 @@ namespace Example
                     Thread.Sleep((int)(Engine.FrameTime * 1000));
                 }
             }
-            Engine.Broadcast("OnApplicationQuit");
+            Quit();
             return frame;
+        }
+
+        /// <summary>As the player quits: OnApplicationQuit, then every object is disabled and destroyed.</summary>
+        public void Quit()
+        {
+            Engine.Broadcast("OnApplicationQuit");
+            Engine.EndScene();
         }
 
         private void PressConfirm()

@@ -41,11 +41,7 @@ public abstract class GameTest : IDisposable
     /// </summary>
     protected static void ClearModules()
     {
-        foreach (GameFrameModule module in GameFrameEntry.s_Modules)
-        {
-            module.Shutdown();
-        }
-        GameFrameEntry.s_Modules.Clear();
+        GameFrameEntry.Shutdown();
         const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly;
         typeof(GameComponent).GetField("m_IsAlvoTo", flags).SetValue(null, false);
         foreach (Type type in typeof(GameComponent).Assembly.GetTypes())

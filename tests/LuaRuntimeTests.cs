@@ -51,7 +51,6 @@ public class LuaRuntimeTests : GameTest
             function main.onInit() main.inited = util.twice(IsWindows and 1 or 2) end
             function main.onApplicationPause(paused) main.paused = paused end
             function main.onApplicationQuit() main.quit = true end
-            function main.onDispose() main.disposed = true end
             function main.fail() error('boom') end");
         lua.SetGlobalValue("IsWindows", true);
         Util.CallMethod("main", "onInit");
@@ -65,13 +64,10 @@ public class LuaRuntimeTests : GameTest
         Assert.Null(Util.CallMethod("main", "none"));
         // A failing script is reported: logged by Util.CallMethod, thrown as a LuaException by DoString.
         Assert.Null(Util.CallMethod("main", "fail"));
-        Assert.Contains(errors, e => e.Contains("main.lua:8: boom"));
+        Assert.Contains(errors, e => e.Contains("main.lua:7: boom"));
         Assert.Contains("oops", Assert.Throws<LuaException>(() => lua.DoString("error('oops')")).Message);
         lua.DoString("function add(a, b) return a + b, 'sum' end");
         Assert.Equal(new object[] { 5.0, "sum" }, lua.CallFunction("add", 2, 3));
-        Object.Destroy(GameComponent.Instance.gameObject);
-        Engine.PlayFrame();
-        Assert.Equal(true, Eval("main.disposed"));
     }
 
     [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.IO.Compression;
 using System.Text;
 using Configs;
@@ -15,7 +16,7 @@ using Xunit;
 public class StartTests : GameTest
 {
     private const string MainLua = @"main = { calls = {} }
-local function note(name) table.insert(main.calls, name) end
+local function note(name) table.insert(main.calls, name) print('main.' .. name) end
 function main.onInit() note('onInit') end
 function main.openMainHud() note('openMainHud') end
 function main.onApplicationPause(p) note('pause:' .. tostring(p)) end
@@ -226,10 +227,13 @@ function main.log() return table.concat(main.calls, ',') end";
     }
 
     [Fact]
-    public void PauseAndQuitReachLuaAndTheGame()
+    public void PauseAndQuitReachLuaAndTheGameAndQuitEndsIt()
     {
-        Boot(editorMode: true);
+        using var server = new GameServerStub.LoopbackServer();
+        Host host = Boot(editorMode: true);
         Engine.PlayFrames(3);
+        Lua2CSharp.ConnectNet("127.0.0.1", server.Port);
+        PlayUntil(() => server.ConnectionCount == 1 || Sleep());
         int quits = 0;
         MsgDispatcher.AddEventListener("GameQuit", p => quits++);
 
@@ -237,9 +241,18 @@ function main.log() return table.concat(main.calls, ',') end";
         Assert.Equal(0f, Time.timeScale);
         Engine.Broadcast("OnApplicationPause", false);
         Assert.Equal(1f, Time.timeScale);
-        Engine.Broadcast("OnApplicationQuit");
+        host.Quit();
 
-        Assert.Equal("onInit,quit,pause:true,pause:false,quit", LuaLog());
+        // The scene's end reaches GameComponent.OnDestroy: Lua's onDispose, then the modules shut down.
+        Assert.Equal(new[] { "main.onInit", "main.quit", "main.pause:true", "main.pause:false", "main.quit", "main.dispose" }, m_Logs.Where(m => m.StartsWith("main.")));
         Assert.Equal(2, quits);
+        for (int i = 0; i < 200 && server.ConnectionCount > 0; i++) Sleep();
+        Assert.Equal(0, server.ConnectionCount);
+    }
+
+    private static bool Sleep()
+    {
+        System.Threading.Thread.Sleep(5);
+        return false;
     }
 }

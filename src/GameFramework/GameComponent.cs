@@ -181,6 +181,7 @@ namespace GameFramework
             m_ModuleDic = null;
 
             OnDisposeCallLua();
+            GameFrameEntry.Shutdown();
         }
 
 

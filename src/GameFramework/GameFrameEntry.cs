@@ -5,7 +5,7 @@ namespace GameFramework
 {
     /// <summary>
     /// The module registry: GetModule creates a module once; Start, Update and LateUpdate reach every
-    /// registered module in ModulePriority order.
+    /// registered module in ModulePriority order, Shutdown in the reverse order, and then drops them.
     /// </summary>
     internal static class GameFrameEntry
     {
@@ -48,6 +48,15 @@ namespace GameFramework
             {
                 m.LateUpdate();
             }
+        }
+
+        internal static void Shutdown()
+        {
+            for (int i = s_Modules.Count - 1; i >= 0; i--)
+            {
+                s_Modules[i].Shutdown();
+            }
+            s_Modules.Clear();
         }
     }
 

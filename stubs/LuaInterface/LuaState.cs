@@ -109,6 +109,18 @@ return {
             RegFunction("__add", EventObject.OpAdd);
             RegFunction("__sub", EventObject.OpSub);
             EndClass();
+            // As in ToLua, print writes to the engine's log, its values joined by tabs.
+            LuaDLL.luaL_loadbuffer(L, Encoding.UTF8.GetBytes(PrintChunk), "=print");
+            PushFunction(L, Print);
+            LuaDLL.lua_pcallk(L, 1, 0, 0, IntPtr.Zero, IntPtr.Zero);
+        }
+
+        const string PrintChunk = "local log = ... print = function(...) local t = table.pack(...) for i = 1, t.n do t[i] = tostring(t[i]) end log(table.concat(t, '\\t', 1, t.n)) end";
+
+        static int Print(IntPtr L)
+        {
+            UnityEngine.Debug.Log(LuaDLL.lua_tostring(L, 1));
+            return 0;
         }
 
         int FieldRef(string name)

@@ -33,10 +33,16 @@ namespace UnityEngine.Host
             Resources.UnloadUnusedAssets();
         }
 
+        /// <summary>Ends the scene as the player does after OnApplicationQuit: every object is disabled and destroyed.</summary>
+        public static void EndScene()
+        {
+            foreach (GameObject go in s_Roots.ToArray()) go.DestroyNow();
+        }
+
         /// <summary>Destroys every object at once and restarts the clock: a fresh player.</summary>
         public static void Reset()
         {
-            foreach (GameObject go in s_Roots.ToArray()) go.DestroyNow();
+            EndScene();
             s_Roots.Clear(); s_Behaviours.Clear(); s_Coroutines.Clear(); s_Destroys.Clear(); s_Operations.Clear();
             Time.Reset();
             QuitRequested = false;
