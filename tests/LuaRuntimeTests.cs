@@ -197,7 +197,8 @@ public class LuaRuntimeTests : GameTest
     [Fact]
     public void AnObjectWrittenAsALuaTableLoadsInLua()
     {
-        WriteData("Editor/Mould/Map2Lua/luaMould.txt", "{0} = {1}\n");
+        const string mould = "Editor/Mould/Map2Lua/luaMould.txt";
+        WriteData(mould, System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "../../../../Assets", mould)));
         StartLua("main = {}");
         WriteData("Lua/LuaScript/config.lua", Obj2Lua.Instance.ToLua("config", new Config()));
         lua.DoFile("config");
