@@ -15,7 +15,8 @@ using Xunit;
 public abstract class GameTest : IDisposable
 {
     protected readonly string Root = Path.Combine(Path.GetTempPath(), "gametest-" + Guid.NewGuid().ToString("N"));
-    protected string DataPath => Path.Combine(Root, "Assets");
+    // Not named "Assets": GAME_DATA_PATH may name any folder.
+    protected string DataPath => Path.Combine(Root, "data");
     protected string PersistentPath => Path.Combine(Root, "persistent");
 
     protected GameTest()

@@ -303,12 +303,12 @@ namespace UnityEngine
 
 namespace UnityEditor
 {
-    /// <summary>The editor's asset database: a project file ("Assets/...", with its extension) read as the asset.</summary>
+    /// <summary>The editor's asset database: a project file ("Assets/...", with its extension, "Assets" being Application.dataPath) read as the asset.</summary>
     public static class AssetDatabase
     {
         public static T LoadAssetAtPath<T>(string assetPath) where T : UnityEngine.Object
         {
-            string file = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(UnityEngine.Application.dataPath), assetPath);
+            string file = UnityEngine.Application.dataPath + assetPath.Substring("Assets".Length);
             if (!System.IO.File.Exists(file)) return null;
             return UnityEngine.AssetFile.Load(System.IO.Path.GetFileName(file), System.IO.File.ReadAllBytes(file), typeof(T)) as T;
         }
