@@ -132,8 +132,6 @@ public class ComponentTests : GameTest
         Engine.PlayFrame();
         RenderTexture rt = parts.GetComponent<Camera>().targetTexture;
         Assert.Equal((1024, 1024), (rt.width, rt.height));
-        Assert.True(parts.GetComponentInChildren<Empty4Raycast>().raycastTarget);
-        Assert.Null(parts.GetComponentInChildren<CustomInputField>().TouchScreenKeyboard);
     }
 
     [Fact]

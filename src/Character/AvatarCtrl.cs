@@ -4,10 +4,6 @@ using UnityEngine;
 namespace Character
 {
     /// <summary>
-    /// One weapon slot described by an explicit config path instead of the default
-    /// "&lt;part&gt;_config" lookup.
-    /// </summary>
-    /// <summary>
     /// Builds an avatar from one skeleton prefab plus parts keyed by resource path; each part may
     /// own pendants that are destroyed with it.
     /// </summary>
