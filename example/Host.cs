@@ -1,8 +1,8 @@
 // The host's part of the engine, as the player would do it: builds the boot scene (the objects that
 // hold Main, GameGlobal and AdsInit), sets Main's inspector values before Awake, plays frames, sends
 // "GameLogoVideoPlayOver" when the logo video would end, and runs until Application.Quit or a frame
-// limit, then quits: sends OnApplicationQuit and ends the scene. The data and persistent folders come from the settings
-// GAME_DATA_PATH and GAME_PERSISTENT_PATH (see README).
+// limit, then quits: sends OnApplicationQuit and ends the scene. The data and persistent folders
+// come from the settings GAME_DATA_PATH and GAME_PERSISTENT_PATH (see README).
 using System;
 using System.Threading;
 using UnityEngine;
