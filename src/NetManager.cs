@@ -223,6 +223,12 @@ public class NetManager
         UnityEngine.Debug.LogError("=====DispatcherMsg=====" + dispatcherMsg);
         string protolStar = StringTools.GetFirstMatch(dispatcherMsg, @"[\s0-9_]+[;]+[\s0-9_]+[;]");
         UnityEngine.Debug.LogError("=====protolStr=====" + protolStar);
+        if (protolStar == null)
+        {
+            // No id;code; prefix: serverNum stays null, which GetOneReceive reports.
+            jsonData = msg;
+            return;
+        }
         string removeStrs = dispatcherMsg.Replace(protolStar, string.Empty);
         string[] splitStrs = protolStar.Split(';');
         if (splitStrs != null && splitStrs.Length > 0)

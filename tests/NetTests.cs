@@ -193,4 +193,13 @@ public class NetCodecTests
         Assert.NotEqual(0, other.GetSelfSalt());
         Assert.Equal((other.GetSelfSalt() ^ 7) + 8254, other.GetKey());
     }
+
+    [Fact]
+    public void WrandStaysBetweenZeroAndItsMax()
+    {
+        for (int i = 0; i < 1000; i++)
+        {
+            Assert.InRange(Utils.Wrand(10), 0, 9);
+        }
+    }
 }

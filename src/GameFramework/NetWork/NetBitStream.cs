@@ -530,7 +530,7 @@ namespace GameFramework.NetWork
 
         public byte[] ReadByteArray()
         {
-            int length = ReadShort();
+            int length = ReadUShort();
             byte[] dstBytes = new byte[length];
             Utils.CopyTo(ref _mBytes, out dstBytes, _bodyLenght, length);
             _bodyLenght += length;

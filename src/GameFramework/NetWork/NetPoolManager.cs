@@ -134,11 +134,14 @@ namespace GameFramework.NetWork
 
         public NetErrorInfo GetOneErrorMsg()
         {
-            if (null != _mNetErrors && _mNetErrors.Count > 0)
+            lock (_mNetErrors)
             {
-                NetErrorInfo info = new NetErrorInfo(_mNetErrors[0].ErrorStatus, _mNetErrors[0].ErrorStr);
-                _mNetErrors.RemoveAt(0);
-                return info;
+                if (null != _mNetErrors && _mNetErrors.Count > 0)
+                {
+                    NetErrorInfo info = new NetErrorInfo(_mNetErrors[0].ErrorStatus, _mNetErrors[0].ErrorStr);
+                    _mNetErrors.RemoveAt(0);
+                    return info;
+                }
             }
 
             return null;
@@ -148,11 +151,14 @@ namespace GameFramework.NetWork
         {
             NetStatus es = (NetStatus)0;
 
-            if (null != _mNetStatus && _mNetStatus.Count > 0)
+            lock (_mNetStatus)
             {
-                es = _mNetStatus[0];
-                _mNetStatus.RemoveAt(0);
-                return es;
+                if (null != _mNetStatus && _mNetStatus.Count > 0)
+                {
+                    es = _mNetStatus[0];
+                    _mNetStatus.RemoveAt(0);
+                    return es;
+                }
             }
             return es;
         }

@@ -43,7 +43,7 @@ namespace GameFramework.NetWork
         /// <param name="remotePort">服务器端口</param>
         public bool Connect(string address, int remotePort)
         {
-            if (null != _mSocket && _mSocket.Connected)
+            if (null != _mSocket)
             {
                 Disconnect(0);
             }

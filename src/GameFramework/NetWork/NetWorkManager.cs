@@ -623,7 +623,8 @@ namespace GameFramework.NetWork
 
         public static int Wrand(int max)
         {
-            int rd = (int)WELLRNG512();
+            // Bit 31 and above are dropped, so the remainder is never negative.
+            int rd = (int)(WELLRNG512() & 0x7FFFFFFF);
 
             // max must be non-zero.
             return rd % max;
