@@ -218,6 +218,16 @@ public class AssetTests : GameTest
         Assert.Single(ended);
         Engine.PlayFrame(0.2f);
         Assert.Equal(new[] { 1001, 2 }, ended);
+
+        // The game's pause holds the native stream and its resume lets it go on.
+        var native = new List<string>();
+        Application.LogCallback onLog = (text, stack, type) => { if (text.StartsWith("[AndroidNativeAudio] pause") || text.StartsWith("[AndroidNativeAudio] resume")) native.Add(text.Split(' ', '(')[1]); };
+        Application.logMessageReceived += onLog;
+        new AndroidAudioOnceAction(root, 2, null, null);
+        MsgDispatcher.SendMessage("GamePause", true);
+        MsgDispatcher.SendMessage("GamePause", false);
+        Application.logMessageReceived -= onLog;
+        Assert.Equal(new[] { "pause", "resume" }, native);
     }
 
     [Fact]
@@ -248,6 +258,14 @@ public class AssetTests : GameTest
             Lua("C.OnDisposeEffect()");
             Engine.PlayFrame();
             Assert.True(hitObj == null);
+            // An effect destroyed with its parent is dropped when its time is up; later one-shots still end.
+            var doomed = new GameObject("doomed");
+            int lost = Lua2CSharp.PlayEffect(doomed, "Prefabs/Effect/glow", 0, EffectLoopType.NotLooping, 0.2f);
+            Object.Destroy(doomed);
+            int hitAgain = Lua2CSharp.PlayEffect(root, "Prefabs/Effect/hit");
+            Engine.PlayFrames(20);
+            Assert.Null(Lua2CSharp.GetEffectData(lost));
+            Assert.Equal(new[] { lost, hitAgain }, done.Skip(2));
         }
         finally
         {
@@ -283,10 +301,15 @@ public class AssetTests : GameTest
         Res.IsEditorAsset = true;
         WriteData("BundleRes/Character/Skeleton/hero.prefab", "{\"name\":\"hero\",\"components\":[{\"type\":\"Animator\"}],\"children\":[{\"name\":\"Spine\",\"children\":[{\"name\":\"Hand_R\"}]}]}");
         WriteData("BundleRes/Character/Body/hero/body.prefab", "{\"name\":\"body\",\"components\":[{\"type\":\"SkinnedMeshRenderer\",\"fields\":{\"sharedMesh\":\"bodyMesh\",\"sharedMaterials\":[\"skin\"]}}]}");
-        WriteData("BundleRes/Character/Body/hero/body_config.json", "{\"name\":\"Body\",\"skinType\":1,\"bones\":[\"Spine\",\"Hand_R\"],\"pendants\":[\"Body\",\"cape\"]}");
+        WriteData("BundleRes/Character/Body/hero/body_config.json", "{\"name\":\"Body\",\"skinType\":1,\"bones\":[\"Spine\",\"Hand_R\",\"Tail\"],\"pendants\":[\"cape\",\"hat\"]}");
         WriteData("BundleRes/character/pendant/hero/cape.prefab", "{\"name\":\"cape\"}");
         WriteData("BundleRes/character/pendant/hero/cape_config.json", "{\"name\":\"Cape\",\"skinType\":2,\"parent\":\"Spine\",\"pos\":{\"x\":0,\"y\":1.5,\"z\":0},\"rota\":{\"x\":0,\"y\":0,\"z\":0},\"scale\":{\"x\":2,\"y\":2,\"z\":2}}");
-        WriteData("BundleRes/Character/Weapon/hero/sword.prefab", "{\"name\":\"sword\"}");
+        // A pendant whose mount bone the skeleton lacks is not mounted.
+        WriteData("BundleRes/character/pendant/hero/hat.prefab", "{\"name\":\"hat\"}");
+        WriteData("BundleRes/character/pendant/hero/hat_config.json", "{\"name\":\"Hat\",\"skinType\":2,\"parent\":\"Head\"}");
+        WriteData("BundleRes/Character/Weapon/hero/sword.prefab", "{\"name\":\"sword\",\"components\":[{\"type\":\"SkinnedMeshRenderer\",\"fields\":{\"sharedMesh\":\"swordMesh\",\"sharedMaterials\":[\"steel\"]}}]}");
+        // A part whose config is there but whose prefab is not is skipped.
+        WriteData("BundleRes/Character/Weapon/hero/bow_config.json", "{\"name\":\"Bow\",\"pendants\":[]}");
         WriteData("BundleRes/Character/Weapon/hero/sword_config.json", "{\"name\":\"Sword\",\"pendants\":[]}");
         WriteData("BundleRes/Character/Weapon/hero/axe.prefab", "{\"name\":\"axe\"}");
         WriteData("BundleRes/Character/Weapon/hero/axe_cfg.json", "{\"name\":\"Axe\",\"pendants\":[]}");
@@ -314,8 +337,10 @@ public class AssetTests : GameTest
         var animator = skeleton.GetComponent<Animator>();
         Assert.Equal((true, 3), (animator.runtimeAnimatorController != null, animator.GetInteger("state")));
 
-        avatar.SetWeapon("Character/Weapon/hero/sword");
-        Assert.NotNull(skeleton.Find("Sword"));
+        avatar.SetWeapon("Character/Weapon/hero/bow", "Character/Weapon/hero/sword");
+        // Not skinType 1: the sword keeps its own mesh and materials.
+        var blade = skeleton.Find("Sword").GetComponent<SkinnedMeshRenderer>();
+        Assert.Equal(("swordMesh", "steel"), (blade.sharedMesh.name, blade.sharedMaterial.name));
         avatar.SetWeaponByConfig(new AvatarWeaponPart("Character/Weapon/hero/axe", "Character/Weapon/hero/axe_cfg"), new AvatarWeaponPart("", "none"));
         Engine.PlayFrame();
         Assert.Equal((false, true), (skeleton.Find("Sword") != null, skeleton.Find("Axe") != null));

@@ -353,8 +353,11 @@ namespace Character
             {
                 return;
             }
-            // A failed load leaves prefab null, and setting prefab.name below then throws.
             GameObject prefab = GetPrefab(part);
+            if (prefab == null)
+            {
+                return;
+            }
             List<CombineInstance> combineInstances = new List<CombineInstance>();
             List<Material> materials = new List<Material>();//骨骼蒙皮网格的材质
             List<Transform> bones = new List<Transform>();//蒙皮骨骼的骨头
@@ -381,6 +384,7 @@ namespace Character
 
             if (data == null)
             {
+                GameObject.Destroy(prefab);
                 return;
             }
             //部件的骨头
@@ -422,7 +426,7 @@ namespace Character
                         foreach (string bone in list)
                         {
                             // 如果找出的这个bone的引用存在
-                            if (rootBonesDict[bone] != null)
+                            if (rootBonesDict.ContainsKey(bone) && rootBonesDict[bone] != null)
                             {
                                 bones.Add(rootBonesDict[bone]);
                             }
@@ -432,7 +436,7 @@ namespace Character
             }
 
             //初始化挂件
-            for (int i = 1; i < data.pendants.Count; ++i)
+            for (int i = 0; i < data.pendants.Count; ++i)
             {
                 string path = GetPendentPath(folder_path, data.pendants[i]);
                 CreateOnePendant(part, data.pendants[i], path);
@@ -442,9 +446,11 @@ namespace Character
             if (smr != null)
             {
                 smr.updateWhenOffscreen = true;
-                // The list of combine instances is empty unless skinType is 1, which leaves the
-                // renderer an empty mesh.
-                CombieSkinMesh(smr, combineInstances, materials, bones, false, false);
+                // Only a skinType 1 part is rebuilt on the skeleton's bones; any other keeps its own mesh.
+                if (data.skinType == 1)
+                {
+                    CombieSkinMesh(smr, combineInstances, materials, bones, false, false);
+                }
             }
             if (root_model == null)
             {
@@ -518,8 +524,8 @@ namespace Character
             }
             // 挂载点
             Transform parent = null;
-            // The indexer throws if data.parent is not a bone name on this skeleton.
-            parent = RootBones[data.parent];
+            // A parent that is not a bone name on this skeleton leaves parent null.
+            RootBones.TryGetValue(data.parent, out parent);
             if (parent == null)
             {
                 return;

@@ -14,6 +14,7 @@ namespace GameFramework
         private int m_AndroidPluginsSoundId;
         private double m_AudioLength;
         private double m_AfterStartTime;
+        private double m_PauseTime;
 
         public AndroidAudioOnceAction(GameObject root, int audioId, Action<int> startCall, Action<int> endCall) : base(root, audioId, startCall, endCall)
         {
@@ -30,11 +31,24 @@ namespace GameFramework
 
         protected override void OnPause(bool isPause)
         {
+            // The time spent paused moves the start on, so it does not count as playback.
+            if (!isPause && m_IsPause)
+            {
+                m_AfterStartTime += TimeManager.GetNowTime() - m_PauseTime;
+            }
+            m_PauseTime = TimeManager.GetNowTime();
             m_IsPause = isPause;
 
             if(m_AndroidPluginsSoundId != 0)
             {
-                AndroidNativeAudio.pause(m_AndroidPluginsSoundId);
+                if (isPause)
+                {
+                    AndroidNativeAudio.pause(m_AndroidPluginsSoundId);
+                }
+                else
+                {
+                    AndroidNativeAudio.resume(m_AndroidPluginsSoundId);
+                }
             }
         }
 
@@ -106,7 +120,7 @@ namespace GameFramework
         {
             float volume = vol * s_Vol;
 
-            if (m_AndroidPluginsSoundId != 0)
+            if (voiceType == s_VoiceType && m_AndroidPluginsSoundId != 0)
             {
                 AndroidNativeAudio.setVolume(m_AndroidPluginsSoundId, volume, volume);
             }

@@ -207,6 +207,11 @@ namespace GameFramework
 
                 m_FadeTimeId = TimeManager.SetCountDownByMillisecond(m_FadeTime, completeCallback, everyCallback);
             }
+            else if (onFadeEnd != null)
+            {
+                // With no source there is nothing to fade: the fade ends at once.
+                onFadeEnd();
+            }
         }
 
         protected override void OnUpdate()

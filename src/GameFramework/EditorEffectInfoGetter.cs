@@ -176,11 +176,14 @@ namespace GameFramework
 
             if (gameEffectData != null)
             {
-                // Only entries with a live object are returned to the pool and dropped from both
-                // tables.
-                if (gameEffectData.Guid != 0 && gameEffectData.EffectObj != null)
+                // Only a live object is returned to the pool; the entry is dropped from both tables
+                // even when its object was destroyed with its parent.
+                if (gameEffectData.Guid != 0)
                 {
-                    GameEffectCreate.DestroyEffectObj(gameEffectData.EffectObj);
+                    if (gameEffectData.EffectObj != null)
+                    {
+                        GameEffectCreate.DestroyEffectObj(gameEffectData.EffectObj);
+                    }
 
                     int guid = gameEffectData.Guid;
                     m_AllEffects.Remove(guid);

@@ -26,6 +26,7 @@ namespace GameFramework
             if (jo != null)
             {
                 jo.Call(funcName, parms);
+                jo.Dispose();
             }
         }
     }

@@ -28,5 +28,7 @@ public static class AndroidNativeAudio
 
     public static void pause(int streamID) { Debug.Log("[AndroidNativeAudio] pause(" + streamID + ")"); }
 
+    public static void resume(int streamID) { Debug.Log("[AndroidNativeAudio] resume(" + streamID + ")"); }
+
     public static void stop(int streamID) { Debug.Log("[AndroidNativeAudio] stop(" + streamID + ")"); }
 }
