@@ -446,7 +446,8 @@ namespace Character
             if (smr != null)
             {
                 smr.updateWhenOffscreen = true;
-                // Only a skinType 1 part is rebuilt on the skeleton's bones; any other keeps its own mesh.
+                // Only a skinType 1 part is rebuilt on the skeleton's bones; any other keeps its
+                // own mesh.
                 if (data.skinType == 1)
                 {
                     CombieSkinMesh(smr, combineInstances, materials, bones, false, false);
