@@ -52,8 +52,12 @@ public class RrPlayerPrefs
     /// </summary>
     public static void DeleteAll()
     {
-        // Clears every stored pref under every prefix, not just the current user's.
+        // Clears every stored pref under every prefix, not just the current user's, and the keys
+        // ChangeAllPrefKeys would carry over.
         PlayerPrefs.DeleteAll();
+        m_AllFloatKeys.Clear();
+        m_AllIntKeys.Clear();
+        m_AllStringKeys.Clear();
     }
 
     /// <summary>
@@ -86,6 +90,9 @@ public class RrPlayerPrefs
     /// <param name="key"></param>
     public static void DeleteKey(string key)
     {
+        m_AllFloatKeys.Remove(key);
+        m_AllIntKeys.Remove(key);
+        m_AllStringKeys.Remove(key);
         key = GetUserKey(key);
         PlayerPrefs.DeleteKey(key);
     }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using Configs;
@@ -30,6 +31,25 @@ public class ConfigTests : GameTest
         {
             AppConfigData r = read.GetValues()[pair.Key];
             Assert.Equal((pair.Value.value, pair.Value.type, pair.Value.desc, pair.Value.index), (r.value, r.type, r.desc, r.index));
+        }
+        // A key set by parameters goes after the last; an existing one keeps its place.
+        read.SetValueByParams("channel", AppConfigDataType.STRING, "test", "c");
+        read.SetValueByParams("develop", AppConfigDataType.BOOL, false, "dev");
+        Assert.Equal((4, 2), (read.GetValues()["channel"].index, read.GetValues()["develop"].index));
+
+        // A comma-decimal locale reads and writes 1.5 as the file has it.
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            AppConfig german = AppConfigMgr.Instance.Str2Config(Bundled);
+            Assert.Equal(1.5f, german.GetValue("scale"));
+            AppConfigMgr.Instance.SaveAppConfig(german, false);
+            Assert.Equal(1.5f, AppConfigMgr.Instance.Path2Config(Saved).GetValue("scale"));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
         }
 
         var sent = new List<object>();

@@ -54,6 +54,10 @@ public class DataTests : GameTest
             // A row without the language's column gives the key too.
             Assert.Equal("HOTFIX_COMMON_1", Localization.Get("HOTFIX_COMMON_1"));
             Assert.Null(StaticData.GetData<std_audio_data>(ConfigType.std_audio, 99));
+            // A reload after a dispose serves the tables again.
+            StaticData.OnDispose();
+            StaticData.OnInit();
+            Assert.Equal("Audio/click", StaticData.GetData<std_audio_data>(ConfigType.std_audio, 2).ResPath);
         }
         finally
         {

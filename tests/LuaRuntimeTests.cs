@@ -183,7 +183,7 @@ public class LuaRuntimeTests : GameTest
         Assert.Null(Util.CallMethod("main", "onInit"));
     }
 
-    public class Item { public int id = 7; public string name = "sword"; public bool rare = true; public float weight = 1.5f; }
+    public class Item { public int id = 7; public string name = "sword \"a\\b\"\r\n"; public bool rare = true; public float weight = 1.5f; }
     public class Config
     {
         public Item item = new Item();
@@ -200,9 +200,19 @@ public class LuaRuntimeTests : GameTest
         const string mould = "Editor/Mould/Map2Lua/luaMould.txt";
         WriteData(mould, System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "../../../../Assets", mould)));
         StartLua("main = {}");
-        WriteData("Lua/LuaScript/config.lua", Obj2Lua.Instance.ToLua("config", new Config()));
+        // Written under a comma-decimal locale, the numbers keep their dot.
+        System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+        System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try
+        {
+            WriteData("Lua/LuaScript/config.lua", Obj2Lua.Instance.ToLua("config", new Config()));
+        }
+        finally
+        {
+            System.Globalization.CultureInfo.CurrentCulture = culture;
+        }
         lua.DoFile("config");
-        Assert.Equal("7 sword true 1.5 10 20 a b 3 1 two nil", Eval(@"table.concat({config.item.id, config.item.name, tostring(config.item.rare),
+        Assert.Equal("7 sword \"a\\b\"\r\n true 1.5 10 20 a b 3 1 two nil", Eval(@"table.concat({config.item.id, config.item.name, tostring(config.item.rare),
             config.item.weight, config.levels[1], config.levels[2], config.tags[1], config.tags[2],
             config.prices.gold, config.prices.gem, config.names[2], tostring(config.none)}, ' ')"));
     }

@@ -91,6 +91,15 @@ namespace Configs
             data.type = type;
             data.value = v;
             data.desc = desc;
+            // An existing key keeps its place; a new one goes after the last.
+            if (values != null && values.ContainsKey(key))
+            {
+                data.index = values[key].index;
+            }
+            else
+            {
+                data.index = (values != null ? values.Count : 0) + 1;
+            }
 
             SetValue(data);
         }

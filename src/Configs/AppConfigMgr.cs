@@ -1,6 +1,7 @@
 using GameFramework;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Tools;
 using UnityEngine;
 
@@ -394,8 +395,9 @@ namespace Configs
 
         private float GetNumber(string str)
         {
-            // float.Parse follows the current culture and throws on text it can't parse.
-            return float.Parse(str);
+            // Read with the invariant culture, as the value was written, whatever the device's
+            // locale; it throws on text it can't parse.
+            return float.Parse(str, CultureInfo.InvariantCulture);
         }
 
         public void SaveAppConfig(AppConfig config, bool isInterior)
@@ -453,7 +455,7 @@ namespace Configs
                 return "\"" + d.value + "\"";
             }
             // Throws if a non-string value is null.
-            return d.value.ToString();
+            return ((IConvertible)d.value).ToString(CultureInfo.InvariantCulture);
         }
     }
 }

@@ -6,7 +6,7 @@ namespace CymeRio
 	{
 		public static string GetDataType(System.Type type)
 		{
-			if(type==typeof(int)||type==typeof(float)||type==typeof(double)||type==typeof(float)||type==typeof(long))
+			if(type==typeof(int)||type==typeof(float)||type==typeof(double)||type==typeof(short)||type==typeof(long)||type==typeof(byte)||type==typeof(sbyte)||type==typeof(ushort)||type==typeof(uint)||type==typeof(ulong)||type==typeof(decimal))
 				return "number";
 			if(type==typeof(string))
 				return "string";

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace MathParser
@@ -56,7 +57,7 @@ namespace MathParser
             // rewriting.
             if (IsNumber(expression))
             {
-                return float.Parse(expression);
+                return float.Parse(expression, CultureInfo.InvariantCulture);
             }
             else if (IsFun(expression))
             {
@@ -88,7 +89,7 @@ namespace MathParser
                     }
                     // Replace swaps every identical occurrence, so repeated copies of one group
                     // collapse at once.
-                    expression = expression.Replace(subStr, tempValue + "");
+                    expression = expression.Replace(subStr, tempValue.ToString(CultureInfo.InvariantCulture));
                 }
                 return GetResult(expression);
             }
@@ -100,13 +101,13 @@ namespace MathParser
 
         /// <summary>
         /// Precedence comes from the order of the checks below, and within a level the leftmost
-        /// pair is reduced first. Example: "8-3-2" becomes "5-2", which gives 3.
+        /// pair is reduced first, in its place only. Example: "8-3-2" becomes "5-2", which gives 3.
         /// </summary>
         private float getOperations(string expression)
         {
             if (IsNumber(expression))
             {
-                return float.Parse(expression);
+                return float.Parse(expression, CultureInfo.InvariantCulture);
             }
             MatchCollection mc = Regex.Matches(expression, getPow);
             string subStr;
@@ -115,7 +116,7 @@ namespace MathParser
             {
                 subStr = mc[0].ToString();
                 subResult =getSubOpera(subStr);
-                expression = expression.Replace(subStr, subResult + "");
+                expression = expression.Remove(mc[0].Index, subStr.Length).Insert(mc[0].Index, subResult.ToString(CultureInfo.InvariantCulture));
                 return getOperations(expression);
             }
             else
@@ -125,7 +126,7 @@ namespace MathParser
                 {
                     subStr = mc[0].ToString();
                     subResult = getSubOpera(subStr);
-                    expression = expression.Replace(subStr, subResult + "");
+                    expression = expression.Remove(mc[0].Index, subStr.Length).Insert(mc[0].Index, subResult.ToString(CultureInfo.InvariantCulture));
                     return getOperations(expression);
                 }
                 else
@@ -135,7 +136,7 @@ namespace MathParser
                     {
                         subStr = mc[0].ToString();
                         subResult = getSubOpera(subStr);
-                        expression = expression.Replace(subStr, subResult + "");
+                        expression = expression.Remove(mc[0].Index, subStr.Length).Insert(mc[0].Index, subResult.ToString(CultureInfo.InvariantCulture));
                         return getOperations(expression);
                     }
                 }
@@ -153,7 +154,7 @@ namespace MathParser
         {
             if (IsNumber(expression))
             {
-                return float.Parse(expression);
+                return float.Parse(expression, CultureInfo.InvariantCulture);
             }
             string oper;
             var mc = Regex.Matches(expression, getOperater);//匹配获得运算符
@@ -230,7 +231,7 @@ namespace MathParser
         {
             if (IsNumber(expression))
             {
-                return float.Parse(expression);
+                return float.Parse(expression, CultureInfo.InvariantCulture);
             }
             if (values.ContainsKey(expression))
             {

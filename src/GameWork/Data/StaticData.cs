@@ -20,6 +20,11 @@ namespace GameWork.Data
 			};
 			}
 			LitJson.JsonMapper.RegisterImporter<int,long>(StaticData.customConvert);
+			// OnDispose drops the table, so a later OnInit starts a new one.
+			if (StaticData.StaticDataDic == null)
+			{
+				StaticData.StaticDataDic = new Dictionary<ConfigType, IConfigData>();
+			}
 			// Each call replaces the entry for its CType. A type without ConfigAttribute is
 			// skipped without any error.
 			StaticData.AddOneConfig<std_audio>();
