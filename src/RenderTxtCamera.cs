@@ -8,9 +8,14 @@ public class RenderTxtCamera : MonoBehaviour
 	private RenderTexture rt;
 	void Start ()
 	{
-		// The render texture is never released in the shown code.
 		rt = new RenderTexture(1024, 1024, 32);
 		camera.targetTexture = rt;
+	}
+
+	void OnDestroy()
+	{
+		// The render texture goes with the camera that draws into it.
+		Destroy(rt);
 	}
 	
 	void Update()

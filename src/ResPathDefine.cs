@@ -226,7 +226,7 @@ public class ResPathDefine
     {
         public const string securityCheckModel = "Prefabs/Model/PrisonArea/SecurityCheck/SecurityCheckModel";//安检传送带传送
         public const string securityCheckObj1 = "Prefabs/Model/PrisonArea/SecurityCheck/SecurityCheckObj1";//美杜莎安检物
-        public const string securityCheckObj2 = "Prefabs/Model/PrisonArea/SecurityCheck/SecurityCheckObj1";//米诺陀安检物
+        public const string securityCheckObj2 = "Prefabs/Model/PrisonArea/SecurityCheck/SecurityCheckObj2";//米诺陀安检物
     }
 
     // 角色实体Model路径

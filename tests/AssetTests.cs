@@ -100,14 +100,21 @@ public class AssetTests : GameTest
         Assert.Equal("A", Res.ResourceLoad<TextAsset>("JsonConfig/a").text);
         Assert.Equal(new[] { "A", "B" }, Res.ResourceLoadAll<TextAsset>("JsonConfig").Select(t => t.text));
 
-        Bundle("Android", ("AssetBundleManifest.json", "{\"prefabs/hero.ab\":[\"materials/common.ab\"],\"materials/common.ab\":[],"
-            + "\"config/lines.ab\":[],\"ui/atlas/common.ab\":[],\"ui/tex/bg.ab\":[],\"prefabs/items.ab\":[]}"));
+        // The hero and its material depend on each other.
+        Bundle("Android", ("AssetBundleManifest.json", "{\"prefabs/hero.ab\":[\"materials/common.ab\"],\"materials/common.ab\":[\"prefabs/hero.ab\"],"
+            + "\"config/lines.ab\":[],\"ui/atlas/common.ab\":[],\"ui/tex/bg.ab\":[],\"prefabs/items.ab\":[\"ui/tex/bg.ab\"]}"));
         Bundle("prefabs/hero.ab", ("hero.prefab", "{\"name\":\"Hero\"}"));
         Bundle("materials/common.ab", ("common.mat", ""));
         Bundle("config/lines.ab", ("lines.txt", "a\nb"));
         Bundle("ui/atlas/common.ab", ("icon.png", Png(32, 16)));
         Bundle("ui/tex/bg.ab", ("bg.png", Png(64, 48)));
         Bundle("prefabs/items.ab", ("sword.prefab", "{\"name\":\"Sword\"}"));
+        // A bundle loaded by its path first reads the manifest, so its dependency comes with it
+        // (the background, served below with its file gone), and it is cached.
+        AssetBundle items = Res.LoadAssetBundlePath("Prefabs/Items");
+        File.Delete(Path.Combine(PersistentPath, "res/Android/ui/tex/bg.ab"));
+        Assert.NotNull(items);
+        Assert.Same(items, Res.LoadAssetBundlePath("Prefabs/Items.ab"));
 
         Object loaded = null;
         UpdateManager.Instance.StartCoroutine(Res.LoadAssetDataPathAsync<Object>("Prefabs/Hero.prefab", o => loaded = o));
@@ -118,6 +125,8 @@ public class AssetTests : GameTest
         // "ui/atlas.ab" is tried first and is missing; "ui/atlas/common.ab" holds the sprite.
         var icon = (Sprite)Lua("r = C.LoadSprite('UI/Atlas/Common', 'icon')");
         Assert.Equal((32f, 16f), (icon.rect.width, icon.rect.height));
+        // Another atlas name in the same folder bundle shares it.
+        Assert.Same(icon, Lua("r = C.LoadSprite('UI/Atlas/Common/Icons', 'icon')"));
         var bg = (Sprite)Lua("r = C.LoadTextureSpriteByPath('UI/Tex/Bg')");
         Assert.Equal(48, bg.texture.height);
         Assert.Same(bg, Lua("r = C.LoadTextureSpriteByPath('UI/Tex/Bg')"));
@@ -148,11 +157,14 @@ public class AssetTests : GameTest
         Engine.PlayFrames(2);
         File.Delete(Path.Combine(DataPath, "StreamingAssets/Android/ui/extra.ab"));
         UpdateManager.Instance.StartCoroutine(Res.WWWLoadBundle<GameObject>("ui/extra.ab", "panel", panels.Add));
+        // A bundle that can't be fetched is answered with null.
+        UpdateManager.Instance.StartCoroutine(Res.WWWLoadBundle<GameObject>("ui/none.ab", "panel", panels.Add));
         Engine.PlayFrames(2);
         Assert.Equal("cfg", System.Text.Encoding.UTF8.GetString(bytes));
         Assert.Equal(("a", 2f), (clip.name, clip.length));
-        Assert.Equal(2, panels.Count);
+        Assert.Equal(3, panels.Count);
         Assert.Same(panels[0], panels[1]);
+        Assert.Null(panels[2]);
 
         Res.IsEditorAsset = true;
         WriteData("BundleRes/Prefabs/Hero.prefab", "{\"name\":\"Hero\"}");
@@ -359,6 +371,11 @@ public class AssetTests : GameTest
     {
         Bundle("Android", ("AssetBundleManifest.json", "{\"prefabs/hero.ab\":[\"materials/gone.ab\"]}"));
         Bundle("prefabs/hero.ab", ("hero.prefab", "{\"name\":\"Hero\"}"));
+        // Without the manifest file a bundle still loads, with no dependencies.
+        File.Move(Path.Combine(PersistentPath, "res/Android/Android"), Path.Combine(PersistentPath, "res/Android/later"));
+        Bundle("prefabs/solo.ab", ("solo.prefab", "{\"name\":\"Solo\"}"));
+        Assert.Equal("solo", Lua2CSharp.LoadObj("Prefabs/Solo").name);
+        File.Move(Path.Combine(PersistentPath, "res/Android/later"), Path.Combine(PersistentPath, "res/Android/Android"));
         Assert.Null(Lua2CSharp.LoadObj("Prefabs/None"));
         Assert.Null(Lua2CSharp.LoadSprite("UI/Atlas/None", "icon"));
         Assert.Null(Lua2CSharp.LoadTextureSpriteByPath("UI/None"));

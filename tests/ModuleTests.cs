@@ -307,6 +307,11 @@ public class ModuleTests : GameTest
         Assert.True(preload.StartTask(PreLoadType.Normal, new[] { "Prefabs/c" }));
         Engine.PlayFrames(4);
         Assert.Equal(new[] { "Normal 0.5", "Normal 1", "end Normal" }, heard);
+        // An empty batch ends at once and leaves the manager free.
+        Assert.False(preload.StartTask(PreLoadType.Normal, new string[0]));
+        Assert.True(preload.StartTask(PreLoadType.Normal, new[] { "Prefabs/b" }));
+        Engine.PlayFrames(2);
+        Assert.Equal(new[] { "Normal 0.5", "Normal 1", "end Normal", "end Normal", "Normal 1", "end Normal" }, heard);
         MsgDispatcher.RemoveEventListener("PreLoadProgress", progress);
         MsgDispatcher.RemoveEventListener("PreLoadEnd", end);
     }

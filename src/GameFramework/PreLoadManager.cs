@@ -55,7 +55,8 @@ namespace GameFramework
         public bool StartTask(PreLoadType preLoadType, string[] resPaths)
         {
             // A call made while a batch is running is ignored and its paths are dropped, so the
-            // return value is true both for a new batch and for a busy one.
+            // return value is true both for a new batch and for a busy one. An empty batch ends at
+            // once and gives false.
             if (!m_IsTasking)
             {
                 m_NowPreLoadType = preLoadType;
@@ -65,6 +66,10 @@ namespace GameFramework
                 RegisterTask();
 
                 m_IsTasking = true;
+                if (m_MaxTaskCount <= 0)
+                {
+                    OnLoadComplate();
+                }
             }
 
             return m_IsTasking;

@@ -191,7 +191,13 @@ namespace GameFramework
                 {
                     abName = Tools.FilePathHelper.RemoveExName(abName);
                     abName = abName.ToLower();
+                    abName = abName + abSuffix;
+                    InitManifest();
                     back = GetABFormFile(abName);
+                    if (back != null && !m_ResDatas.ContainsKey(abName))
+                    {
+                        AddOneResData(new ResData(abName, back));
+                    }
                 }
             }
             return back;
@@ -325,6 +331,7 @@ namespace GameFramework
                 {
                     Util.LogError("www load error:" + msource.error + "-->path:" + mPath);
                 }
+                msource.Dispose();
             }
             else
             {
@@ -357,6 +364,10 @@ namespace GameFramework
                         {
                             call(path, clip);
                         }
+                    }
+                    else if (call != null)
+                    {
+                        call(path, null);
                     }
                 }
                 catch
@@ -415,6 +426,16 @@ namespace GameFramework
                         Util.LogError(msource.error);
                     }
                 }
+                else
+                {
+                    // A failed download is reported and answered with null.
+                    Util.LogError("www load error:" + msource.error + "-->path:" + mPath);
+                    if (call != null)
+                    {
+                        call(null);
+                    }
+                }
+                msource.Dispose();
             }
             else
             {
@@ -443,9 +464,9 @@ namespace GameFramework
             else
             {
                 InitManifest();
-                if (m_ResDatas.ContainsKey(atlasName))
+                if (m_ResDatas.ContainsKey(atlasName.ToLower() + abSuffix))
                 {
-                    return m_ResDatas[atlasName].LoadSprite(spriteName);
+                    return m_ResDatas[atlasName.ToLower() + abSuffix].LoadSprite(spriteName);
                 }
                 AssetBundle sprAssetBundle = null;
                 string[] url = atlasName.ToLower().Split('/');
@@ -463,11 +484,14 @@ namespace GameFramework
                     return null;
                 }
 
-                // Cached under atlasName exactly as passed. The cache check above uses that same
-                // string, not the lowered folder.
-                ResData resData = new ResData(atlasName, sprAssetBundle);
-                AddOneResData(resData);
-                return m_ResDatas[atlasName].LoadSprite(spriteName);
+                // Cached under the bundle's own key, as the other loaders cache it, so atlas names
+                // that resolve to one folder share it. The check above finds an atlas named as its
+                // folder.
+                if (!m_ResDatas.ContainsKey(folder + abSuffix))
+                {
+                    AddOneResData(new ResData(folder + abSuffix, sprAssetBundle));
+                }
+                return m_ResDatas[folder + abSuffix].LoadSprite(spriteName);
             }
         }
 
@@ -604,12 +628,13 @@ namespace GameFramework
         /// </summary>
         private void LoadDepends(string id)
         {
-            // GetAllDependencies already returns the full transitive list. Each dependency goes
-            // through GetABFormFile, which loads that dependency's own dependencies first. Entries
-            // not listed in the manifest are skipped with an error.
+            // GetAllDependencies already returns the full transitive list, so each dependency is
+            // loaded on its own, without its dependencies again; two bundles that depend on each
+            // other load once each. Without a manifest nothing is loaded. Entries not listed in the
+            // manifest are skipped with an error.
             string dpid = id.ToLower();
             AssetBundle ab = null;
-            string[] dps = _mainfest.GetAllDependencies(dpid);
+            string[] dps = _mainfest != null ? _mainfest.GetAllDependencies(dpid) : null;
             if (dps == null || dps.Length <= 0) 
             {                          
                 return;
@@ -626,7 +651,7 @@ namespace GameFramework
                 {
                     continue;
                 }
-                ab = GetABFormFile(one);
+                ab = LoadAssetBundle(GamePath.Instance.PlatformFolder + "/" + one);
                 if (ab == null)
                 {
                     Util.LogWarning(one + " is not found!!");
