@@ -27,9 +27,9 @@ public class LoadingViewManager : Singleton<LoadingViewManager>
     {
         SceneManager sceneManager = Utility.GetSystemModule<SceneManager>();
 
-        // A repeat Init first removes the packages and unhooks the scene events, so handlers are
-        // not attached twice and each scene event reaches ShowLoading, UpdateProgress or
-        // CloseLoading only once.
+        // A repeat Init first removes the packages and unhooks the scene events and the login
+        // handler, so handlers are not attached twice and each scene event reaches ShowLoading,
+        // UpdateProgress or CloseLoading only once.
         if (inited)
         {
             UIPackage.RemovePackage(loadingPackagePath);
@@ -38,6 +38,7 @@ public class LoadingViewManager : Singleton<LoadingViewManager>
             sceneManager.SceneLoadStart -= SceneLoadStart;
             sceneManager.SceneProgress -= SceneProgress;
             sceneManager.SceneLoadComplete -= SceneLoadComplete;
+            TinySDKCallBackCenter.OnLoginEvent -= logInBack;
         }
         inited = true;
         UIPackage.AddPackage(loadingPackagePath);
@@ -47,10 +48,11 @@ public class LoadingViewManager : Singleton<LoadingViewManager>
         sceneManager.SceneProgress += SceneProgress;
         sceneManager.SceneLoadComplete += SceneLoadComplete;
 
-        TinySDKCallBackCenter.OnLoginEvent +=(LoginType loginType, bool isOk) =>
+        logInBack = (LoginType loginType, bool isOk) =>
         {
             Debug.LogWarning($"logintype : {loginType},  loginOk : {isOk}");
         };
+        TinySDKCallBackCenter.OnLoginEvent += logInBack;
     }
 
     private void SceneLoadComplete(string m_NowLoadSceneName)

@@ -162,6 +162,26 @@ public class LuaRuntimeTests : GameTest
     }
 
     [Fact]
+    public void TwoButtonsOfOneNameEachKeepTheirClickAndASecondAddClickReplacesTheFirst()
+    {
+        StartLua(Panel + @"
+            function panel:onBaseInit()
+                self.lb:AddClick(first, function(self) self:add('first') end)
+                self.lb:AddClick(second, function(self) self:add('second') end)
+                self.lb:AddClick(second, function(self) self:add('again') end)
+            end");
+        var first = new GameObject("ok").AddComponent<Button>();
+        var second = new GameObject("ok").AddComponent<Button>();
+        lua.SetGlobalValue("first", first.gameObject);
+        lua.SetGlobalValue("second", second.gameObject);
+        new GameObject("Panel").AddComponent<LuaBehaviour>();
+        first.onClick.Invoke();
+        second.onClick.Invoke();
+        Assert.Equal("first again", Eval("table.concat(panel.last.log, ' ')"));
+        Assert.Empty(errors);
+    }
+
+    [Fact]
     public void TheLooperDrivesLuaEachFrameUntilShutdown()
     {
         StartLua(@"

@@ -13,8 +13,8 @@ namespace GameFramework.Lua
         private LuaTable m_Self;
         [SerializeField]
         private string m_TabName = string.Empty;
-        private Dictionary<string, LuaFunction> buttons = new Dictionary<string, LuaFunction>();
-        private Dictionary<string, Action> clickRemovers = new Dictionary<string, Action>();
+        private Dictionary<GameObject, LuaFunction> buttons = new Dictionary<GameObject, LuaFunction>();
+        private Dictionary<GameObject, Action> clickRemovers = new Dictionary<GameObject, Action>();
         private Dictionary<LuaTable, List<string>> bindedItems = new Dictionary<LuaTable, List<string>>();
         protected void Awake()
         {
@@ -65,7 +65,8 @@ namespace GameFramework.Lua
         public void AddClick(GameObject go, LuaFunction luafunc)
         {
             if (go == null || luafunc == null) { return; }
-            buttons.Add(go.name, luafunc);
+            RemoveClick(go);
+            buttons.Add(go, luafunc);
             Button btn = go.GetComponent<Button>();
             if (btn != null)
             {
@@ -73,7 +74,7 @@ namespace GameFramework.Lua
                     luafunc.Call<LuaTable, GameObject>(m_Self, go);
                 };
                 btn.onClick.AddListener(call);
-                clickRemovers[go.name] = () => btn.onClick.RemoveListener(call);
+                clickRemovers[go] = () => btn.onClick.RemoveListener(call);
             }
             else
             {
@@ -85,7 +86,7 @@ namespace GameFramework.Lua
                     {
                         luafunc.Call<LuaTable, GameObject>(m_Self, go);
                     };
-                    clickRemovers[go.name] = () => listen.onClick = null;
+                    clickRemovers[go] = () => listen.onClick = null;
                 }
             }
         }
@@ -139,16 +140,16 @@ namespace GameFramework.Lua
         {
             if (go == null) { return; }
             LuaFunction luafunc = null;
-            if (buttons.TryGetValue(go.name, out luafunc))
+            if (buttons.TryGetValue(go, out luafunc))
             {
                 luafunc.Dispose();
                 luafunc = null;
-                buttons.Remove(go.name);
+                buttons.Remove(go);
             }
-            if (clickRemovers.TryGetValue(go.name, out Action removeClick))
+            if (clickRemovers.TryGetValue(go, out Action removeClick))
             {
                 removeClick();
-                clickRemovers.Remove(go.name);
+                clickRemovers.Remove(go);
             }
         }
 
@@ -177,7 +178,7 @@ namespace GameFramework.Lua
         public void AddToggle(GameObject go, LuaFunction luafunc)
         {
             if (go == null || luafunc == null) { return; }
-            buttons.Add(go.name, luafunc);
+            buttons.Add(go, luafunc);
             go.GetComponent<Toggle>().onValueChanged.AddListener(delegate(bool select)
             {
                 luafunc.Call<GameObject, bool>(go, select);

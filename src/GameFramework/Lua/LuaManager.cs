@@ -88,8 +88,7 @@ namespace GameFramework.Lua
         {
             if (!Directory.Exists(LuaConst.zbsDir))
             {
-                new GameFrameworkException("ZeroBraneStudio not install or LuaConst.zbsDir not right");
-                return;
+                throw new GameFrameworkException("ZeroBraneStudio not install or LuaConst.zbsDir not right");
             }
 
             if (!LuaConst.openLuaSocket)
@@ -195,7 +194,9 @@ namespace GameFramework.Lua
             LuaFunction func = luaState.GetFunction(funcName, true);
             if (func != null)
             {
-                return func.LazyCall(args);
+                object[] ret = func.LazyCall(args);
+                func.Dispose();
+                return ret;
             }
             return null;
         }

@@ -91,8 +91,8 @@ namespace GameFramework.Scene
 
         /// <summary>
         /// Only one Lua function of each kind is held, and a later Add call replaces it. Each Add
-        /// also subscribes the wrapper again. Two Adds before a load completes make the stored
-        /// function run twice per event.
+        /// unsubscribes the wrapper before subscribing it, so the stored function runs once per
+        /// event.
         /// </summary>
         private LuaFunction m_StartLuaCall = null;
         private LuaFunction m_ProgressLuaCall = null;
@@ -143,6 +143,7 @@ namespace GameFramework.Scene
             if (callback != null)
             {
                 m_StartLuaCall = callback;
+                this.SceneLoadStart -= LuaStartLoadCall;
                 this.SceneLoadStart += LuaStartLoadCall;
             }
         }
@@ -151,6 +152,7 @@ namespace GameFramework.Scene
             if (callback != null)
             {
                 m_ProgressLuaCall = callback;
+                this.SceneProgress -= LuaProgressLoadCall;
                 this.SceneProgress += LuaProgressLoadCall;
             }
         }
@@ -159,6 +161,7 @@ namespace GameFramework.Scene
             if (callback != null)
             {
                 m_CompleteLuaCall = callback;
+                this.SceneLoadComplete -= LuaCompleteLoadCall;
                 this.SceneLoadComplete += LuaCompleteLoadCall;
             }
         }
@@ -262,7 +265,7 @@ namespace GameFramework.Scene
                 }
                 catch (Exception ex)
                 {
-                    Debug.Log(ex.StackTrace);
+                    Debug.LogError(ex);
                 }
                 finally 
                 {
