@@ -117,15 +117,22 @@ class Compress
 
         FileStream fs = File.Create(ZipedFile);
         ZipOutputStream s = new ZipOutputStream(fs);
-        s.SetLevel(level);
+        bool res;
+        try
+        {
+            s.SetLevel(level);
 
-        // An empty parent makes the zipped folder itself the top entry of the archive.
-        bool res = ZipFileDictory(FolderToZip, s, string.Empty);
+            // An empty parent makes the zipped folder itself the top entry of the archive.
+            res = ZipFileDictory(FolderToZip, s, string.Empty);
 
-        s.Finish();
-        s.Close();
+            s.Finish();
+        }
+        finally
+        {
+            s.Close();
 
-        fs.Close();
+            fs.Close();
+        }
         return res;
     }
 
@@ -205,8 +212,7 @@ class Compress
     /// <returns></returns>
     public static long Zip(string FileToZip, string ZipedFile, int level)
     {
-        // When FileToZip is neither a folder nor a file, nothing is zipped. The final File.Open
-        // then needs ZipedFile to exist already.
+        // When FileToZip is neither a folder nor a file, nothing is zipped and -1 is returned.
         if (Directory.Exists(FileToZip))
         {
             //递归压缩文件夹
@@ -222,6 +228,10 @@ class Compress
             {
                 return -1;
             }
+        }
+        else
+        {
+            return -1;
         }
 
         // The length is read after all streams are closed, so it covers the finished archive.

@@ -38,7 +38,10 @@ public class UnzipObj : MonoBehaviour
     {
         if (state == 1)
         {
-            UnzipFun();
+            while (state == 1)
+            {
+                UnzipFun();
+            }
         }
         else if (state == 2)
         {
@@ -90,15 +93,15 @@ public class UnzipObj : MonoBehaviour
                 zipLeng = zipLeng + 1;
             }
         }
+        zipInputS.Close();
         file = File.OpenRead(FileToUpZip);
         zipInputS = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(file);
         state = 1;
     }
 
     /// <summary>
-    /// Extracts the current entry, then calls itself for the next one. It keeps going in the same
-    /// call until GetNextEntry returns null (state 2) or an exception sets state 3 and keeps the
-    /// message.
+    /// Extracts the next entry. Update calls it again in the same frame until GetNextEntry returns
+    /// null (state 2) or an exception sets state 3 and keeps the message.
     /// </summary>
     private void UnzipFun()
     {
@@ -131,7 +134,6 @@ public class UnzipObj : MonoBehaviour
                     if (fileName.EndsWith("/") || fileName.EndsWith("\\"))
                     {
                         Directory.CreateDirectory(fileName);
-                        UnzipFun();
                         return;
                         
                     }
@@ -155,7 +157,6 @@ public class UnzipObj : MonoBehaviour
                     }
                     streamWriter.Close();
                 }
-                UnzipFun();
             }
         }
         catch (Exception ex)

@@ -524,9 +524,9 @@ public class UpdatePackManager
         {
             // 无差异化文件
             this.DelOldFiles();
-            // This path sends VERIFY_LOCALFILE_COMPLETE, while VerifyLocalRes sends
-            // PATCH_DOWN_STATE when there is nothing to fetch.
-            GameFramework.MsgDispatcher.SendMessage("VERIFY_LOCALFILE_COMPLETE",true);
+            // As after the last download, PATCH_DOWN_STATE moves the downloaded configs into place
+            // and goes on to the local verify.
+            GameFramework.MsgDispatcher.SendMessage("PATCH_DOWN_STATE",true);
         }
         else
         {

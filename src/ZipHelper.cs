@@ -51,6 +51,7 @@ public class ZipHelper
 
     public void Dispose()
     {
+        RemoveZipListener();
         _instance = null;
     }
 
@@ -79,11 +80,12 @@ public class ZipHelper
 
     void LoadedSuccess(params object[] parms)
     {
-        // Once the archive has been unpacked, the downloaded file is deleted. Then the UI is told
-        // that the unpack is complete.
-        if (FileManager.Instance.IsFileExists(zipUrl))
+        // Once the archive has been unpacked, the downloaded file (the message's path) is deleted.
+        // Then the UI is told that the unpack is complete.
+        string zipFile = (string)parms[0];
+        if (FileManager.Instance.IsFileExists(zipFile))
         {
-            FileManager.Instance.DelFile(zipUrl);
+            FileManager.Instance.DelFile(zipFile);
         }
         MsgDispatcher.SendMessage("UNZIP_COMPLETE");
     }
@@ -93,6 +95,7 @@ public class ZipHelper
         if (parms != null && parms.Length > 0)
         {
             string msg = (string)parms[0];
+            Util.LogError("unzip failed: " + msg);
         }
     }
     /// <summary>

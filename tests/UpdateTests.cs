@@ -191,6 +191,18 @@ public class UpdateTests : GameTest
     }
 
     [Fact]
+    public void ANewVersionWithNoChangedFileSavesItsConfigAndStartsTheGame()
+    {
+        Installed(F("Android/a.ab", "aaa"));
+        Serve("1.0.1", F("Android/a.ab", "aaa"));
+        Run(Started);
+        Assert.True(Started());
+        Assert.Equal(new[] { "True", "True" }, m_Sent);
+        Assert.Equal("1.0.1", AppConfigMgr.Instance.Path2Config(GamePath.Instance.ConfigPath + "AppConfig.txt").GetValue("version"));
+        Assert.False(File.Exists(Res + "AppConfig.txt"));
+    }
+
+    [Fact]
     public void CancellingTheDownloadTipQuits()
     {
         Installed(F("Android/a.ab", "aaa"));

@@ -100,6 +100,40 @@ public class ZipTests : GameTest
     }
 
     [Fact]
+    public void ZipHelperReportsAFailedUnpack()
+    {
+        string zip = Path.Combine(Root, "broken.zip");
+        File.WriteAllText(zip, "not a zip");
+        var errors = new List<string>();
+        Application.LogCallback log = (text, stack, type) => { if (type == LogType.Error) errors.Add(text); };
+        Application.logMessageReceived += log;
+        ZipHelper.Instance.SetUnZipPath(zip, Path.Combine(Root, "out"));
+        ZipHelper.Instance.UnZip();
+        Listen(GameEvent.UNZIP_ERROR);
+        PlayUntil(GameEvent.UNZIP_ERROR);
+        Application.logMessageReceived -= log;
+        Assert.Equal(new[] { "unzip failed: " + m_Events[0].Substring(GameEvent.UNZIP_ERROR.Length + 1) }, errors);
+    }
+
+    [Fact]
+    public void UnzipObjUnpacksAnArchiveOfManyEntries()
+    {
+        string zip = Path.Combine(Root, "many.zip");
+        using (var s = new ZipOutputStream(File.Create(zip)))
+        {
+            for (int i = 0; i < 50000; i++)
+            {
+                s.PutNextEntry(new ZipEntry("d/" + i + ".txt"));
+                s.WriteByte(1);
+            }
+        }
+        Listen(GameEvent.UNZIP_ERROR, GameEvent.UNZIP_ONE_SUCCESS);
+        new GameObject("unzip").AddComponent<UnzipObj>().StartUnzip(zip, Path.Combine(Root, "out"));
+        PlayUntil(GameEvent.UNZIP_ONE_SUCCESS);
+        Assert.Equal(50000, Directory.GetFiles(Path.Combine(Root, "out", "d")).Length);
+    }
+
+    [Fact]
     public void AnEntryOutsideTheTargetFailsTheUnpack()
     {
         string zip = Path.Combine(Root, "evil.zip");

@@ -267,6 +267,7 @@ namespace System.GameProcedureStatus
                 // on the loading screen.
                 Util.Log("WWW加载res.zip失败：" + channelWWW.error);
             }
+            channelWWW.Dispose();
             // Stops OnUpdate from calling MoveNext on a finished iterator.
             m_TickYield = null;
         }
