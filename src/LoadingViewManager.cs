@@ -171,6 +171,9 @@ public class LoadingViewManager : Singleton<LoadingViewManager>
     private void FinishFaied(string jsonData)
     {
         NetManager.Instance.RemoveOneReceiveCallBack(SendMessageType.UserServer_GetWeChatUserInfo, FinishSuccess, FinishFaied);
+        // As a reply without data: the main HUD opens and the screen closes.
+        GameFramework.Util.CallMethod("main", "openMainHud");
+        CloseLoading();
     }
     public void UpdateProgress(float percent)
     {

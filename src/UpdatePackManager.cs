@@ -305,6 +305,12 @@ public class UpdatePackManager
                 SendUpdateRequest(REQUEST_UPDATE_INFO);
             }
         }
+        else
+        {
+            // An entry file that gives no data fails as the request does: both buttons quit.
+            Action quitGame = () => { Application.Quit(); };
+            OpenNotice(Localization.Get("HOTFIX_COMMON_1"), _mRequestErrorTips, quitGame, quitGame);
+        }
     }
 
     //处理差异补丁数据
@@ -566,7 +572,7 @@ public class UpdatePackManager
             }
 
             // 有下载数据
-            if (_totalLength > 0)
+            if (_totalCount > 0)
             {
                 // 添加进队列后，等点击进入游戏的按钮再进行下一步操作
                 MsgDispatcher.AddEventListener("USER_ENTER_DOWNLOAD_RES", this.EnterDownLoadRes);
@@ -634,7 +640,7 @@ public class UpdatePackManager
             }
 
             // 有下载数据
-            if (_totalLength > 0)
+            if (_totalCount > 0)
             {
                 // 添加进队列后，等点击进入游戏的按钮再进行下一步操作
                 MsgDispatcher.AddEventListener("USER_ENTER_DOWNLOAD_RES", this.EnterDownLoadRes);

@@ -39,6 +39,7 @@ namespace GameFramework
 
         #region 下载图片
         Coroutine curCoro;
+        UnityWebRequest curRequest;
         public delegate void LoadTexture2d(Texture2D texture2D);
         LoadTexture2d _loadTexture2d;
 
@@ -71,11 +72,11 @@ namespace GameFramework
 
         /// <summary>
         /// The texture handler is created readable. The request is disposed when the coroutine
-        /// leaves the using block.
+        /// leaves the using block, or by Dispose when the coroutine is stopped.
         /// </summary>
         System.Collections.IEnumerator DownSprite(string url)
         {
-            using (var wr = new UnityWebRequest(url))
+            using (var wr = curRequest = new UnityWebRequest(url))
             {
                 var texD1 = new DownloadHandlerTexture(true);
                 wr.downloadHandler = texD1;
@@ -121,6 +122,8 @@ namespace GameFramework
             {
                 UpdateManager.Instance.StopCoroutine(curCoro);
                 curCoro = null;
+                curRequest.Dispose();
+                curRequest = null;
             }
 
             if (_texture2D != null)

@@ -15,6 +15,7 @@ namespace GameFramework.Lua
         private string m_TabName = string.Empty;
         private Dictionary<GameObject, LuaFunction> buttons = new Dictionary<GameObject, LuaFunction>();
         private Dictionary<GameObject, Action> clickRemovers = new Dictionary<GameObject, Action>();
+        private List<LuaFunction> inputHandlers = new List<LuaFunction>();
         private Dictionary<LuaTable, List<string>> bindedItems = new Dictionary<LuaTable, List<string>>();
         protected void Awake()
         {
@@ -100,6 +101,7 @@ namespace GameFramework.Lua
                 Debug.LogError(go.name + "找不到InputField组件");
                 return;
             }
+            inputHandlers.Add(luafunc);
             go.GetComponent<InputField>().onEndEdit.AddListener(delegate(string text)
             {
                 luafunc.Call<string>(text);
@@ -115,6 +117,7 @@ namespace GameFramework.Lua
                 Debug.LogError(go.name + "找不到InputField组件");
                 return;
             }
+            inputHandlers.Add(luafunc);
             go.GetComponent<InputField>().onValueChanged.AddListener(delegate(string text)
             {
                 luafunc.Call<string>(text);
@@ -130,6 +133,7 @@ namespace GameFramework.Lua
                 Debug.LogError(go.name + "找不到InputFieldSubmit组件");
                 return;
             }
+            inputHandlers.Add(luafunc);
             go.GetComponent<InputFieldSubmit>().onSubmit.AddListener(delegate(string text)
             {
                 luafunc.Call<string>(text);
@@ -276,6 +280,11 @@ namespace GameFramework.Lua
         {
             CallLuaDestroy();
             ClearClick();
+            foreach (LuaFunction luafunc in inputHandlers)
+            {
+                luafunc.Dispose();
+            }
+            inputHandlers.Clear();
             ClearMembers();
         }
         string GetClassName(string n)
