@@ -17,7 +17,7 @@ public class AdsLoadManager
         adsPools.Add((int)IAdsPoolTypes.Other, new AdsPool(IAdsPoolTypes.Other, new List<string>() { AdsDefine.Reward1}));
         adsPools.Add((int)IAdsPoolTypes.NewUserGift, new AdsPool(IAdsPoolTypes.NewUserGift, new List<string>() { AdsDefine.Reward2}));
         adsPools.Add((int)IAdsPoolTypes.RiddleView, new AdsPool(IAdsPoolTypes.RiddleView, new List<string>() { "440003" }));
-        adsPools.Add((int)IAdsPoolTypes.ChatGroup, new AdsPool(IAdsPoolTypes.ChatGroup, new List<string>() { "440004" }));
+        adsPools.Add((int)IAdsPoolTypes.ChatGroup, new AdsPool(IAdsPoolTypes.ChatGroup, new List<string>() { AdsDefine.Reward3 }));
         // Registered once and never removed, so it lasts for the life of the app.
         GameFramework.MsgDispatcher.AddEventListener ("AdsRewardComponet",RefreshAdsReward);
     }

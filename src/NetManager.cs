@@ -194,20 +194,20 @@ public class NetManager
     private void ParseServerData_Android(string msg)
     {
 
-        string protolInfoStr = null;
-        string protolNoString = null;
+        string serverNum = null;
+        string jsonData = null;
         string errorCode = null;
-        DispatcherMsg(msg, ref protolInfoStr, ref errorCode, ref protolNoString);
-        NetMessage netMessage = GetOneReceive(protolInfoStr);
+        DispatcherMsg(msg, ref serverNum, ref errorCode, ref jsonData);
+        NetMessage netMessage = GetOneReceive(serverNum);
         if (netMessage != null)
         {
             if (errorCode == "0")
             {
-                netMessage.OnSuccess(protolNoString);
+                netMessage.OnSuccess(jsonData);
             }
             else
             {
-                netMessage.OnError(protolNoString);
+                netMessage.OnError(jsonData);
             }
         }
     }
@@ -219,18 +219,17 @@ public class NetManager
     /// <param name="jsonData"></param>
     private void DispatcherMsg(string msg, ref string serverNum, ref string errorCode, ref string jsonData)
     {
-        string dispatcherMsg = msg;
-        UnityEngine.Debug.LogError("=====DispatcherMsg=====" + dispatcherMsg);
-        string protolStar = StringTools.GetFirstMatch(dispatcherMsg, @"[\s0-9_]+[;]+[\s0-9_]+[;]");
-        UnityEngine.Debug.LogError("=====protolStr=====" + protolStar);
-        if (protolStar == null)
+        UnityEngine.Debug.LogError("=====DispatcherMsg=====" + msg);
+        string protolStr = StringTools.GetFirstMatch(msg, @"[\s0-9_]+[;]+[\s0-9_]+[;]");
+        UnityEngine.Debug.LogError("=====protolStr=====" + protolStr);
+        if (protolStr == null)
         {
             // No id;code; prefix: serverNum stays null, which GetOneReceive reports.
             jsonData = msg;
             return;
         }
-        string removeStrs = dispatcherMsg.Replace(protolStar, string.Empty);
-        string[] splitStrs = protolStar.Split(';');
+        string removeStrs = msg.Replace(protolStr, string.Empty);
+        string[] splitStrs = protolStr.Split(';');
         if (splitStrs != null && splitStrs.Length > 0)
         {
             serverNum = splitStrs[0];

@@ -58,7 +58,7 @@ namespace GameFramework.NetWork
 
             int packLength = 12 + buffer.Length;
             WriteShort(IPAddress.HostToNetworkOrder((short)packLength));
-            WriteShort(IPAddress.HostToNetworkOrder((short)msgId));
+            WriteShort(IPAddress.HostToNetworkOrder(msgId));
             WriteInt64(8);
             WriteBytes(buffer);
         }

@@ -79,7 +79,7 @@ namespace GameFramework.NetWork
             short bodyLenghtEx = IPAddress.NetworkToHostOrder(ReadShort());
             _mMsgId = IPAddress.NetworkToHostOrder(ReadShort());
             ReadInt64();
-            int len = (int)bodyLenghtEx - (HEADER_LENGTH + sizeof(ushort) + sizeof(ushort) + sizeof(ulong));
+            int len = bodyLenghtEx - (HEADER_LENGTH + sizeof(ushort) + sizeof(ushort) + sizeof(ulong));
             if (len > 0)
             {
                 byte[] dst = null;

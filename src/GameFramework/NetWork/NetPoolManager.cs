@@ -47,17 +47,17 @@ namespace GameFramework.NetWork
 
         public int GetSendPacketCount()
         {
-            int succ = 0;
-            int fail = 0;
+            int brokenCount = 0;
+            int sendCount = 0;
             if (_mBrokenPackets != null && _mBrokenPackets.Count > 0)
             {
-                succ = _mBrokenPackets.Count;
+                brokenCount = _mBrokenPackets.Count;
             }
             if (_mSendPackets != null && _mSendPackets.Count > 0)
             {
-                fail = _mSendPackets.Count;
+                sendCount = _mSendPackets.Count;
             }
-            return succ + fail;
+            return brokenCount + sendCount;
         }
 
         public void AddSendPacket(NetPacket packet)

@@ -58,8 +58,7 @@ namespace GameFramework.NetWork
                     IPAddress ip = IPAddress.Parse(address);
                     IPEndPoint iPEndPoint = new IPEndPoint(ip, remotePort);
                     _mSocket = new Socket(iPEndPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
-                    IPEndPoint endPoint = (IPEndPoint)iPEndPoint;
-                    _mSocket.BeginConnect(endPoint, new AsyncCallback(ConnectionCallback), _mSocket);
+                    _mSocket.BeginConnect(iPEndPoint, new AsyncCallback(ConnectionCallback), _mSocket);
                 }
             }
             catch (Exception e)
@@ -178,7 +177,7 @@ namespace GameFramework.NetWork
                 }
                 if (NetWorkStatus.Instance().GetNetStatus() == NetStatus.NS_ENCRYREQ)
                 {
-                    recvLen -= ProceNetMsg(_mRecvBuff, recvLen);
+                    recvLen -= ProcessSaltMsg(_mRecvBuff, recvLen);
                 }
                 _mOffset += recvLen;
 
@@ -219,7 +218,7 @@ namespace GameFramework.NetWork
             NetMsgFactory.Instance.ProcessErrorMsg(eStatus, errStr);
         }
 
-        private int ProceNetMsg(byte[] buf, int size)
+        private int ProcessSaltMsg(byte[] buf, int size)
         {
             if (NetWorkStatus.Instance().GetNetStatus() == NetStatus.NS_ENCRYREQ && size >= 4)
             {

@@ -539,7 +539,7 @@ namespace GameFramework.NetWork
                 {
                     // The low nBits are mirrored. For example, 0x01 over 8 bits gives 0x80, and
                     // 0x03 gives 0xC0.
-                    ulReflection |= 1UL << (int)(nBits - 1 - bit);
+                    ulReflection |= 1UL << (nBits - 1 - bit);
                 }
 
                 ulData = ulData >> 1;
@@ -569,7 +569,7 @@ namespace GameFramework.NetWork
                 byte dividend = (byte)(CRCBitReflect((pucData[i]), 8) ^ (ulCRC >> 8));
 
                 // 表运算
-                ulCRC = (uint)ultable[dividend] ^ (uint)(ulCRC << 8);
+                ulCRC = (uint)ultable[dividend] ^ (ulCRC << 8);
             }
 
             ulCRCResult = CRCBitReflect(ulCRC, 16) ^ 0;
