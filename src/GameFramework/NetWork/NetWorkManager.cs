@@ -23,7 +23,7 @@ namespace GameFramework.NetWork
         /// The module is looked up on every access. Script callbacks are skipped while it is null.
         /// </summary>
         LuaManager m_LuaMgr { get { return Utility.GetSystemModule<LuaManager>(); } }
-        internal override int Priority => 60;
+        internal override int Priority => ModulePriority.NetWorkPriority;
         internal override void Start()
         {
             m_NowReConnectNum = 0;
