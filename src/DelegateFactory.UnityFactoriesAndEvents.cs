@@ -1,6 +1,3 @@
-// The parts of DelegateFactory that the other four files call but do not hold: the DelegateCreate
-// delegate, the factories of the first 54 registered types and the _Event wrappers of types 17-87,
-// in the shape of DelegateFactory.4.cs.
 public partial class DelegateFactory
 {
     /// <summary>
@@ -10,7 +7,7 @@ public partial class DelegateFactory
     /// <summary>
     /// The shared default of FairyGUI_UIPackage_LoadResource for a missing function, made on first use.
     /// </summary>
-    static FairyGUI.UIPackage.LoadResource ant;
+    static FairyGUI.UIPackage.LoadResource defaultLoadResource;
     public System.Action System_Action(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
         if (func == null) { System.Action fn = () => { }; return fn; }

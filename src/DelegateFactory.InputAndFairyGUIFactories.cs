@@ -13,29 +13,29 @@ using LuaInterface;
         // A null function gives a delegate that ignores its arguments, so native code can invoke
         // it without a null check. Each call here returns a new empty delegate, not a shared one.
         if (func == null) {
-            InputManager.OnTouchHandle tmpefv = (float _param0, float _param1) => {
+            InputManager.OnTouchHandle fn = (float _param0, float _param1) => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         // When flag is false the wrapper is built from func only, so any self passed in is
         // dropped.
         if (!flag) {
-            DelegateFactory.InputManager_OnTouchHandle_Event tmp0 = new DelegateFactory.InputManager_OnTouchHandle_Event(func);
-            InputManager.OnTouchHandle tmpefv = tmp0.Call;
+            DelegateFactory.InputManager_OnTouchHandle_Event target = new DelegateFactory.InputManager_OnTouchHandle_Event(func);
+            InputManager.OnTouchHandle d = target.Call;
             // The wrapper records which of its own methods the returned delegate targets: Call
             // here, CallWithSelf in the other branch. It is read from the delegate just created so
             // the two always match.
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            target.method = d.Method;
+            return d;
         } else {
             // With flag set, the wrapper keeps self and the delegate targets CallWithSelf instead
             // of Call. The value of flag alone picks the branch, not whether self is null.
-            DelegateFactory.InputManager_OnTouchHandle_Event tmp1 = new DelegateFactory.InputManager_OnTouchHandle_Event(func,self);
-            InputManager.OnTouchHandle tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.InputManager_OnTouchHandle_Event target1 = new DelegateFactory.InputManager_OnTouchHandle_Event(func,self);
+            InputManager.OnTouchHandle d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -62,22 +62,22 @@ using LuaInterface;
     public InputManager.OnMulTouchHandle InputManager_OnMulTouchHandle(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            InputManager.OnMulTouchHandle tmpefv = (int _param0, List<MulTouchData> _param1) => {
+            InputManager.OnMulTouchHandle fn = (int _param0, List<MulTouchData> _param1) => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.InputManager_OnMulTouchHandle_Event tmp0 = new DelegateFactory.InputManager_OnMulTouchHandle_Event(func);
-            InputManager.OnMulTouchHandle tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.InputManager_OnMulTouchHandle_Event target = new DelegateFactory.InputManager_OnMulTouchHandle_Event(func);
+            InputManager.OnMulTouchHandle d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.InputManager_OnMulTouchHandle_Event tmp1 = new DelegateFactory.InputManager_OnMulTouchHandle_Event(func,self);
-            InputManager.OnMulTouchHandle tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.InputManager_OnMulTouchHandle_Event target1 = new DelegateFactory.InputManager_OnMulTouchHandle_Event(func,self);
+            InputManager.OnMulTouchHandle d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -96,22 +96,22 @@ using LuaInterface;
     public InputManager.OnMulTouchEndHandle InputManager_OnMulTouchEndHandle(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            InputManager.OnMulTouchEndHandle tmpefv = () => {
+            InputManager.OnMulTouchEndHandle fn = () => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.InputManager_OnMulTouchEndHandle_Event tmp0 = new DelegateFactory.InputManager_OnMulTouchEndHandle_Event(func);
-            InputManager.OnMulTouchEndHandle tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.InputManager_OnMulTouchEndHandle_Event target = new DelegateFactory.InputManager_OnMulTouchEndHandle_Event(func);
+            InputManager.OnMulTouchEndHandle d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.InputManager_OnMulTouchEndHandle_Event tmp1 = new DelegateFactory.InputManager_OnMulTouchEndHandle_Event(func,self);
-            InputManager.OnMulTouchEndHandle tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.InputManager_OnMulTouchEndHandle_Event target1 = new DelegateFactory.InputManager_OnMulTouchEndHandle_Event(func,self);
+            InputManager.OnMulTouchEndHandle d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -130,22 +130,22 @@ using LuaInterface;
     public InputManager.OnScaleHandle InputManager_OnScaleHandle(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            InputManager.OnScaleHandle tmpefv = (float _param0) => {
+            InputManager.OnScaleHandle fn = (float _param0) => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.InputManager_OnScaleHandle_Event tmp0 = new DelegateFactory.InputManager_OnScaleHandle_Event(func);
-            InputManager.OnScaleHandle tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.InputManager_OnScaleHandle_Event target = new DelegateFactory.InputManager_OnScaleHandle_Event(func);
+            InputManager.OnScaleHandle d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.InputManager_OnScaleHandle_Event tmp1 = new DelegateFactory.InputManager_OnScaleHandle_Event(func,self);
-            InputManager.OnScaleHandle tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.InputManager_OnScaleHandle_Event target1 = new DelegateFactory.InputManager_OnScaleHandle_Event(func,self);
+            InputManager.OnScaleHandle d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -164,22 +164,22 @@ using LuaInterface;
     public InputManager.OnTouchDebugHandle InputManager_OnTouchDebugHandle(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            InputManager.OnTouchDebugHandle tmpefv = (string _param0) => {
+            InputManager.OnTouchDebugHandle fn = (string _param0) => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.InputManager_OnTouchDebugHandle_Event tmp0 = new DelegateFactory.InputManager_OnTouchDebugHandle_Event(func);
-            InputManager.OnTouchDebugHandle tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.InputManager_OnTouchDebugHandle_Event target = new DelegateFactory.InputManager_OnTouchDebugHandle_Event(func);
+            InputManager.OnTouchDebugHandle d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.InputManager_OnTouchDebugHandle_Event tmp1 = new DelegateFactory.InputManager_OnTouchDebugHandle_Event(func,self);
-            InputManager.OnTouchDebugHandle tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.InputManager_OnTouchDebugHandle_Event target1 = new DelegateFactory.InputManager_OnTouchDebugHandle_Event(func,self);
+            InputManager.OnTouchDebugHandle d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -198,22 +198,22 @@ using LuaInterface;
     public InputManager.OnKeyHandle InputManager_OnKeyHandle(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            InputManager.OnKeyHandle tmpefv = (UnityEngine.KeyCode _param0) => {
+            InputManager.OnKeyHandle fn = (UnityEngine.KeyCode _param0) => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.InputManager_OnKeyHandle_Event tmp0 = new DelegateFactory.InputManager_OnKeyHandle_Event(func);
-            InputManager.OnKeyHandle tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.InputManager_OnKeyHandle_Event target = new DelegateFactory.InputManager_OnKeyHandle_Event(func);
+            InputManager.OnKeyHandle d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.InputManager_OnKeyHandle_Event tmp1 = new DelegateFactory.InputManager_OnKeyHandle_Event(func,self);
-            InputManager.OnKeyHandle tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.InputManager_OnKeyHandle_Event target1 = new DelegateFactory.InputManager_OnKeyHandle_Event(func,self);
+            InputManager.OnKeyHandle d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -232,22 +232,22 @@ using LuaInterface;
     public InputManager.OnKeyHoldHandle InputManager_OnKeyHoldHandle(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            InputManager.OnKeyHoldHandle tmpefv = (List<UnityEngine.KeyCode> _param0) => {
+            InputManager.OnKeyHoldHandle fn = (List<UnityEngine.KeyCode> _param0) => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.InputManager_OnKeyHoldHandle_Event tmp0 = new DelegateFactory.InputManager_OnKeyHoldHandle_Event(func);
-            InputManager.OnKeyHoldHandle tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.InputManager_OnKeyHoldHandle_Event target = new DelegateFactory.InputManager_OnKeyHoldHandle_Event(func);
+            InputManager.OnKeyHoldHandle d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.InputManager_OnKeyHoldHandle_Event tmp1 = new DelegateFactory.InputManager_OnKeyHoldHandle_Event(func,self);
-            InputManager.OnKeyHoldHandle tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.InputManager_OnKeyHoldHandle_Event target1 = new DelegateFactory.InputManager_OnKeyHoldHandle_Event(func,self);
+            InputManager.OnKeyHoldHandle d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -266,22 +266,22 @@ using LuaInterface;
     public System.Action<byte[]> System_Action_bytes(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            System.Action<byte[]> tmpefv = (byte[] _param0) => {
+            System.Action<byte[]> fn = (byte[] _param0) => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.System_Action_bytes_Event tmp0 = new DelegateFactory.System_Action_bytes_Event(func);
-            System.Action<byte[]> tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.System_Action_bytes_Event target = new DelegateFactory.System_Action_bytes_Event(func);
+            System.Action<byte[]> d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.System_Action_bytes_Event tmp1 = new DelegateFactory.System_Action_bytes_Event(func,self);
-            System.Action<byte[]> tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.System_Action_bytes_Event target1 = new DelegateFactory.System_Action_bytes_Event(func,self);
+            System.Action<byte[]> d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -300,22 +300,22 @@ using LuaInterface;
     public System.Action<string,UnityEngine.AudioClip> System_Action_string_UnityEngine_AudioClip(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            System.Action<string,UnityEngine.AudioClip> tmpefv = (string _param0, UnityEngine.AudioClip _param1) => {
+            System.Action<string,UnityEngine.AudioClip> fn = (string _param0, UnityEngine.AudioClip _param1) => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.System_Action_string_UnityEngine_AudioClip_Event tmp0 = new DelegateFactory.System_Action_string_UnityEngine_AudioClip_Event(func);
-            System.Action<string,UnityEngine.AudioClip> tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.System_Action_string_UnityEngine_AudioClip_Event target = new DelegateFactory.System_Action_string_UnityEngine_AudioClip_Event(func);
+            System.Action<string,UnityEngine.AudioClip> d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.System_Action_string_UnityEngine_AudioClip_Event tmp1 = new DelegateFactory.System_Action_string_UnityEngine_AudioClip_Event(func,self);
-            System.Action<string,UnityEngine.AudioClip> tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.System_Action_string_UnityEngine_AudioClip_Event target1 = new DelegateFactory.System_Action_string_UnityEngine_AudioClip_Event(func,self);
+            System.Action<string,UnityEngine.AudioClip> d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -336,22 +336,22 @@ using LuaInterface;
     public System.Action<System.Action<string,string,string>> System_Action_System_Action_string_string_string(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            System.Action<System.Action<string,string,string>> tmpefv = (System.Action<string,string,string> _param0) => {
+            System.Action<System.Action<string,string,string>> fn = (System.Action<string,string,string> _param0) => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.System_Action_System_Action_string_string_string_Event tmp0 = new DelegateFactory.System_Action_System_Action_string_string_string_Event(func);
-            System.Action<System.Action<string,string,string>> tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.System_Action_System_Action_string_string_string_Event target = new DelegateFactory.System_Action_System_Action_string_string_string_Event(func);
+            System.Action<System.Action<string,string,string>> d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.System_Action_System_Action_string_string_string_Event tmp1 = new DelegateFactory.System_Action_System_Action_string_string_string_Event(func,self);
-            System.Action<System.Action<string,string,string>> tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.System_Action_System_Action_string_string_string_Event target1 = new DelegateFactory.System_Action_System_Action_string_string_string_Event(func,self);
+            System.Action<System.Action<string,string,string>> d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -370,22 +370,22 @@ using LuaInterface;
     public DragonBones.ListenerDelegate<DragonBones.EventObject> DragonBones_ListenerDelegate_DragonBones_EventObject(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            DragonBones.ListenerDelegate<DragonBones.EventObject> tmpefv = (string _param0, DragonBones.EventObject _param1) => {
+            DragonBones.ListenerDelegate<DragonBones.EventObject> fn = (string _param0, DragonBones.EventObject _param1) => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.DragonBones_ListenerDelegate_DragonBones_EventObject_Event tmp0 = new DelegateFactory.DragonBones_ListenerDelegate_DragonBones_EventObject_Event(func);
-            DragonBones.ListenerDelegate<DragonBones.EventObject> tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.DragonBones_ListenerDelegate_DragonBones_EventObject_Event target = new DelegateFactory.DragonBones_ListenerDelegate_DragonBones_EventObject_Event(func);
+            DragonBones.ListenerDelegate<DragonBones.EventObject> d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.DragonBones_ListenerDelegate_DragonBones_EventObject_Event tmp1 = new DelegateFactory.DragonBones_ListenerDelegate_DragonBones_EventObject_Event(func,self);
-            DragonBones.ListenerDelegate<DragonBones.EventObject> tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.DragonBones_ListenerDelegate_DragonBones_EventObject_Event target1 = new DelegateFactory.DragonBones_ListenerDelegate_DragonBones_EventObject_Event(func,self);
+            DragonBones.ListenerDelegate<DragonBones.EventObject> d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -404,22 +404,22 @@ using LuaInterface;
     public System.Action<string> System_Action_string(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            System.Action<string> tmpefv = (string _param0) => {
+            System.Action<string> fn = (string _param0) => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.System_Action_string_Event tmp0 = new DelegateFactory.System_Action_string_Event(func);
-            System.Action<string> tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.System_Action_string_Event target = new DelegateFactory.System_Action_string_Event(func);
+            System.Action<string> d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.System_Action_string_Event tmp1 = new DelegateFactory.System_Action_string_Event(func,self);
-            System.Action<string> tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.System_Action_string_Event target1 = new DelegateFactory.System_Action_string_Event(func,self);
+            System.Action<string> d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -438,22 +438,22 @@ using LuaInterface;
     public FairyGUI.EventCallback1 FairyGUI_EventCallback1(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            FairyGUI.EventCallback1 tmpefv = (FairyGUI.EventContext _param0) => {
+            FairyGUI.EventCallback1 fn = (FairyGUI.EventContext _param0) => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.FairyGUI_EventCallback1_Event tmp0 = new DelegateFactory.FairyGUI_EventCallback1_Event(func);
-            FairyGUI.EventCallback1 tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.FairyGUI_EventCallback1_Event target = new DelegateFactory.FairyGUI_EventCallback1_Event(func);
+            FairyGUI.EventCallback1 d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.FairyGUI_EventCallback1_Event tmp1 = new DelegateFactory.FairyGUI_EventCallback1_Event(func,self);
-            FairyGUI.EventCallback1 tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.FairyGUI_EventCallback1_Event target1 = new DelegateFactory.FairyGUI_EventCallback1_Event(func,self);
+            FairyGUI.EventCallback1 d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -472,22 +472,22 @@ using LuaInterface;
     public FairyGUI.EventCallback0 FairyGUI_EventCallback0(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            FairyGUI.EventCallback0 tmpefv = () => {
+            FairyGUI.EventCallback0 fn = () => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.FairyGUI_EventCallback0_Event tmp0 = new DelegateFactory.FairyGUI_EventCallback0_Event(func);
-            FairyGUI.EventCallback0 tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.FairyGUI_EventCallback0_Event target = new DelegateFactory.FairyGUI_EventCallback0_Event(func);
+            FairyGUI.EventCallback0 d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.FairyGUI_EventCallback0_Event tmp1 = new DelegateFactory.FairyGUI_EventCallback0_Event(func,self);
-            FairyGUI.EventCallback0 tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.FairyGUI_EventCallback0_Event target1 = new DelegateFactory.FairyGUI_EventCallback0_Event(func,self);
+            FairyGUI.EventCallback0 d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -506,22 +506,22 @@ using LuaInterface;
     public FairyGUI.ListItemRenderer FairyGUI_ListItemRenderer(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            FairyGUI.ListItemRenderer tmpefv = (int _param0, FairyGUI.GObject _param1) => {
+            FairyGUI.ListItemRenderer fn = (int _param0, FairyGUI.GObject _param1) => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.FairyGUI_ListItemRenderer_Event tmp0 = new DelegateFactory.FairyGUI_ListItemRenderer_Event(func);
-            FairyGUI.ListItemRenderer tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.FairyGUI_ListItemRenderer_Event target = new DelegateFactory.FairyGUI_ListItemRenderer_Event(func);
+            FairyGUI.ListItemRenderer d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.FairyGUI_ListItemRenderer_Event tmp1 = new DelegateFactory.FairyGUI_ListItemRenderer_Event(func,self);
-            FairyGUI.ListItemRenderer tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.FairyGUI_ListItemRenderer_Event target1 = new DelegateFactory.FairyGUI_ListItemRenderer_Event(func,self);
+            FairyGUI.ListItemRenderer d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -541,25 +541,25 @@ using LuaInterface;
     public FairyGUI.ListItemProvider FairyGUI_ListItemProvider(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            FairyGUI.ListItemProvider tmpefv = (int _param0) => {
+            FairyGUI.ListItemProvider fn = (int _param0) => {
                         
                 // The fallback yields null for every index, so callers get null rather than an
                 // exception.
                 return null;
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.FairyGUI_ListItemProvider_Event tmp0 = new DelegateFactory.FairyGUI_ListItemProvider_Event(func);
-            FairyGUI.ListItemProvider tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.FairyGUI_ListItemProvider_Event target = new DelegateFactory.FairyGUI_ListItemProvider_Event(func);
+            FairyGUI.ListItemProvider d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.FairyGUI_ListItemProvider_Event tmp1 = new DelegateFactory.FairyGUI_ListItemProvider_Event(func,self);
-            FairyGUI.ListItemProvider tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.FairyGUI_ListItemProvider_Event target1 = new DelegateFactory.FairyGUI_ListItemProvider_Event(func,self);
+            FairyGUI.ListItemProvider d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -578,22 +578,22 @@ using LuaInterface;
     public FairyGUI.PlayCompleteCallback FairyGUI_PlayCompleteCallback(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            FairyGUI.PlayCompleteCallback tmpefv = () => {
+            FairyGUI.PlayCompleteCallback fn = () => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.FairyGUI_PlayCompleteCallback_Event tmp0 = new DelegateFactory.FairyGUI_PlayCompleteCallback_Event(func);
-            FairyGUI.PlayCompleteCallback tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.FairyGUI_PlayCompleteCallback_Event target = new DelegateFactory.FairyGUI_PlayCompleteCallback_Event(func);
+            FairyGUI.PlayCompleteCallback d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.FairyGUI_PlayCompleteCallback_Event tmp1 = new DelegateFactory.FairyGUI_PlayCompleteCallback_Event(func,self);
-            FairyGUI.PlayCompleteCallback tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.FairyGUI_PlayCompleteCallback_Event target1 = new DelegateFactory.FairyGUI_PlayCompleteCallback_Event(func,self);
+            FairyGUI.PlayCompleteCallback d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -612,22 +612,22 @@ using LuaInterface;
     public FairyGUI.TransitionHook FairyGUI_TransitionHook(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            FairyGUI.TransitionHook tmpefv = () => {
+            FairyGUI.TransitionHook fn = () => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.FairyGUI_TransitionHook_Event tmp0 = new DelegateFactory.FairyGUI_TransitionHook_Event(func);
-            FairyGUI.TransitionHook tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.FairyGUI_TransitionHook_Event target = new DelegateFactory.FairyGUI_TransitionHook_Event(func);
+            FairyGUI.TransitionHook d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.FairyGUI_TransitionHook_Event tmp1 = new DelegateFactory.FairyGUI_TransitionHook_Event(func,self);
-            FairyGUI.TransitionHook tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.FairyGUI_TransitionHook_Event target1 = new DelegateFactory.FairyGUI_TransitionHook_Event(func,self);
+            FairyGUI.TransitionHook d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -646,22 +646,22 @@ using LuaInterface;
     public System.Action<FairyGUI.PackageItem> System_Action_FairyGUI_PackageItem(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            System.Action<FairyGUI.PackageItem> tmpefv = (FairyGUI.PackageItem _param0) => {
+            System.Action<FairyGUI.PackageItem> fn = (FairyGUI.PackageItem _param0) => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.System_Action_FairyGUI_PackageItem_Event tmp0 = new DelegateFactory.System_Action_FairyGUI_PackageItem_Event(func);
-            System.Action<FairyGUI.PackageItem> tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.System_Action_FairyGUI_PackageItem_Event target = new DelegateFactory.System_Action_FairyGUI_PackageItem_Event(func);
+            System.Action<FairyGUI.PackageItem> d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.System_Action_FairyGUI_PackageItem_Event tmp1 = new DelegateFactory.System_Action_FairyGUI_PackageItem_Event(func,self);
-            System.Action<FairyGUI.PackageItem> tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.System_Action_FairyGUI_PackageItem_Event target1 = new DelegateFactory.System_Action_FairyGUI_PackageItem_Event(func,self);
+            System.Action<FairyGUI.PackageItem> d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -680,27 +680,26 @@ using LuaInterface;
     public FairyGUI.UIPackage.LoadResource FairyGUI_UIPackage_LoadResource(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            // A null function does not get a fresh empty lambda. One delegate over ard is built on
-            // first use and kept in ant. Every later call without a function gets that same
-            // instance.
-            if (ant == null) {
-                // The allocation happens only while ant is still null.
-                ant = new FairyGUI.UIPackage.LoadResource(ard);
+            // A null function does not get a fresh empty lambda. One delegate over LoadNoResource
+            // is built on first use and kept in defaultLoadResource. Every later call without a
+            // function gets that same instance.
+            if (defaultLoadResource == null) {
+                // The allocation happens only while defaultLoadResource is still null.
+                defaultLoadResource = new FairyGUI.UIPackage.LoadResource(LoadNoResource);
             }
-            FairyGUI.UIPackage.LoadResource tmpefv = ant;
-            return tmpefv;
+            return defaultLoadResource;
         }
     
         if (!flag) {
-            DelegateFactory.FairyGUI_UIPackage_LoadResource_Event tmp0 = new DelegateFactory.FairyGUI_UIPackage_LoadResource_Event(func);
-            FairyGUI.UIPackage.LoadResource tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.FairyGUI_UIPackage_LoadResource_Event target = new DelegateFactory.FairyGUI_UIPackage_LoadResource_Event(func);
+            FairyGUI.UIPackage.LoadResource d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.FairyGUI_UIPackage_LoadResource_Event tmp1 = new DelegateFactory.FairyGUI_UIPackage_LoadResource_Event(func,self);
-            FairyGUI.UIPackage.LoadResource tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.FairyGUI_UIPackage_LoadResource_Event target1 = new DelegateFactory.FairyGUI_UIPackage_LoadResource_Event(func,self);
+            FairyGUI.UIPackage.LoadResource d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 
@@ -720,22 +719,22 @@ using LuaInterface;
     public FairyGUI.UIPackage.LoadResourceAsync FairyGUI_UIPackage_LoadResourceAsync(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null) {
-            FairyGUI.UIPackage.LoadResourceAsync tmpefv = (string _param0, string _param1, System.Type _param2, FairyGUI.PackageItem _param3) => {
+            FairyGUI.UIPackage.LoadResourceAsync fn = (string _param0, string _param1, System.Type _param2, FairyGUI.PackageItem _param3) => {
                         
             };
-            return tmpefv;
+            return fn;
         }
     
         if (!flag) {
-            DelegateFactory.FairyGUI_UIPackage_LoadResourceAsync_Event tmp0 = new DelegateFactory.FairyGUI_UIPackage_LoadResourceAsync_Event(func);
-            FairyGUI.UIPackage.LoadResourceAsync tmpefv = tmp0.Call;
-            tmp0.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.FairyGUI_UIPackage_LoadResourceAsync_Event target = new DelegateFactory.FairyGUI_UIPackage_LoadResourceAsync_Event(func);
+            FairyGUI.UIPackage.LoadResourceAsync d = target.Call;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.FairyGUI_UIPackage_LoadResourceAsync_Event tmp1 = new DelegateFactory.FairyGUI_UIPackage_LoadResourceAsync_Event(func,self);
-            FairyGUI.UIPackage.LoadResourceAsync tmpefv = tmp1.CallWithSelf;
-            tmp1.method = tmpefv.Method;
-            return tmpefv;
+            DelegateFactory.FairyGUI_UIPackage_LoadResourceAsync_Event target1 = new DelegateFactory.FairyGUI_UIPackage_LoadResourceAsync_Event(func,self);
+            FairyGUI.UIPackage.LoadResourceAsync d1 = target1.CallWithSelf;
+            target1.method = d1.Method;
+            return d1;
         }
     }
 

@@ -681,7 +681,7 @@ DelegateFactory.GameFramework_DynamicDownLoadPic_LoadTexture2d_Event target1=new
         {
         }
     }
-    static object ard(string param0, string param1, System.Type param2, out FairyGUI.DestroyMethod param3)
+    static object LoadNoResource(string param0, string param1, System.Type param2, out FairyGUI.DestroyMethod param3)
     {
         param3=FairyGUI.DestroyMethod.Destroy;return null;
     }
