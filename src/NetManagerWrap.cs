@@ -3,16 +3,16 @@ public class NetManagerWrap
 	public static void Register(LuaInterface.LuaState L)
 	{
 		L.BeginClass(typeof(NetManager), typeof(object), null);
-		L.RegFunction("OnInitNetManager", (LuaInterface.LuaCSFunction)OnInitNetManager);
-		L.RegFunction("AddUpdateServer", (LuaInterface.LuaCSFunction)AddUpdateServer);
-		L.RegFunction("AddOneReceiveCallBack", (LuaInterface.LuaCSFunction)AddOneReceiveCallBack);
-		L.RegFunction("RemoveOneReceiveCallBack", (LuaInterface.LuaCSFunction)RemoveOneReceiveCallBack);
-		L.RegFunction("OnHttpReceive", (LuaInterface.LuaCSFunction)OnHttpReceive);
-		L.RegFunction("New", (LuaInterface.LuaCSFunction)_CreateNetManager);
-		L.RegFunction("__tostring", (LuaInterface.LuaCSFunction)LuaInterface.ToLua.op_ToString);
+		L.RegFunction("OnInitNetManager", OnInitNetManager);
+		L.RegFunction("AddUpdateServer", AddUpdateServer);
+		L.RegFunction("AddOneReceiveCallBack", AddOneReceiveCallBack);
+		L.RegFunction("RemoveOneReceiveCallBack", RemoveOneReceiveCallBack);
+		L.RegFunction("OnHttpReceive", OnHttpReceive);
+		L.RegFunction("New", _CreateNetManager);
+		L.RegFunction("__tostring", LuaInterface.ToLua.op_ToString);
 		// A null setter makes Instance and RequestServer read-only from Lua.
-		L.RegVar("Instance", (LuaInterface.LuaCSFunction)get_Instance, null);
-		L.RegVar("RequestServer", (LuaInterface.LuaCSFunction)get_RequestServer, null);
+		L.RegVar("Instance", get_Instance, null);
+		L.RegVar("RequestServer", get_RequestServer, null);
 		L.EndClass();
 	}
 
@@ -92,7 +92,7 @@ public class NetManagerWrap
 			{
 				NetManager netManager = (NetManager)LuaInterface.ToLua.CheckObject<NetManager>(L, 1);
 				SendMessageType type = (SendMessageType)LuaInterface.ToLua.CheckObject(L, 2, typeof(SendMessageType));
-				System.Action<string> action = (System.Action<string>)(object)LuaInterface.ToLua.CheckDelegate<System.Action<string>>(L, 3);
+				System.Action<string> action = (System.Action<string>)LuaInterface.ToLua.CheckDelegate<System.Action<string>>(L, 3);
 				netManager.AddOneReceiveCallBack(type, action, null);
 				return 0;
 			}
@@ -100,8 +100,8 @@ public class NetManagerWrap
 			{
 				NetManager netManager2 = (NetManager)LuaInterface.ToLua.CheckObject<NetManager>(L, 1);
 				SendMessageType type2 = (SendMessageType)LuaInterface.ToLua.CheckObject(L, 2, typeof(SendMessageType));
-				System.Action<string> action2 = (System.Action<string>)(object)LuaInterface.ToLua.CheckDelegate<System.Action<string>>(L, 3);
-				System.Action<string> onError = (System.Action<string>)(object)LuaInterface.ToLua.CheckDelegate<System.Action<string>>(L, 4);
+				System.Action<string> action2 = (System.Action<string>)LuaInterface.ToLua.CheckDelegate<System.Action<string>>(L, 3);
+				System.Action<string> onError = (System.Action<string>)LuaInterface.ToLua.CheckDelegate<System.Action<string>>(L, 4);
 				netManager2.AddOneReceiveCallBack(type2, action2, onError);
 				return 0;
 			}
@@ -125,7 +125,7 @@ public class NetManagerWrap
 			{
 				NetManager netManager = (NetManager)LuaInterface.ToLua.CheckObject<NetManager>(L, 1);
 				SendMessageType type = (SendMessageType)LuaInterface.ToLua.CheckObject(L, 2, typeof(SendMessageType));
-				System.Action<string> action = (System.Action<string>)(object)LuaInterface.ToLua.CheckDelegate<System.Action<string>>(L, 3);
+				System.Action<string> action = (System.Action<string>)LuaInterface.ToLua.CheckDelegate<System.Action<string>>(L, 3);
 				netManager.RemoveOneReceiveCallBack(type, action, null);
 				return 0;
 			}
@@ -133,8 +133,8 @@ public class NetManagerWrap
 			{
 				NetManager netManager2 = (NetManager)LuaInterface.ToLua.CheckObject<NetManager>(L, 1);
 				SendMessageType type2 = (SendMessageType)LuaInterface.ToLua.CheckObject(L, 2, typeof(SendMessageType));
-				System.Action<string> action2 = (System.Action<string>)(object)LuaInterface.ToLua.CheckDelegate<System.Action<string>>(L, 3);
-				System.Action<string> onError = (System.Action<string>)(object)LuaInterface.ToLua.CheckDelegate<System.Action<string>>(L, 4);
+				System.Action<string> action2 = (System.Action<string>)LuaInterface.ToLua.CheckDelegate<System.Action<string>>(L, 3);
+				System.Action<string> onError = (System.Action<string>)LuaInterface.ToLua.CheckDelegate<System.Action<string>>(L, 4);
 				netManager2.RemoveOneReceiveCallBack(type2, action2, onError);
 				return 0;
 			}

@@ -45,8 +45,7 @@ namespace GameFramework
         public static FairyUI OpenFUI(string pkgname, string pageName, FairyUIType uitype, params object[] args)
         {
             FairyUIManager fGui = Utility.GetSystemModule<FairyUIManager>();
-            FairyUI backFUI = fGui.OpenUI(pkgname, pageName, uitype, args);
-            return backFUI;
+            return fGui.OpenUI(pkgname, pageName, uitype, args);
         }
 
         public static FairyUI GetCurrentFUI()
@@ -242,10 +241,10 @@ namespace GameFramework
         /// Replaces the armature's skin with the default skin of the armature data named fileName.
         /// That data must already be in the factory.
         /// </summary>
-        public static void dragonBones(UnityArmatureComponent ReplaceSkin, string fileName)
+        public static void dragonBones(UnityArmatureComponent armatureComponent, string fileName)
         {
             UnityFactory unityFactory = UnityFactory.factory;
-            unityFactory.ReplaceSkin(ReplaceSkin.armature, unityFactory.GetArmatureData(fileName).defaultSkin);
+            unityFactory.ReplaceSkin(armatureComponent.armature, unityFactory.GetArmatureData(fileName).defaultSkin);
         }
         #endregion
 
@@ -389,11 +388,10 @@ namespace GameFramework
         public static DynamicDownLoadPic LoadHttpsPic(string url, LuaFunction function)
         {
             FairyUIManager fGui = Utility.GetSystemModule<FairyUIManager>();
-            var dy = fGui.LoadHttpsPic(url, (texture2D) =>
+            return fGui.LoadHttpsPic(url, (texture2D) =>
             {
                 function?.Call(texture2D);
             });
-            return dy;
         }
 
         #endregion

@@ -165,7 +165,6 @@ namespace LuaInterface
             return null;
         }
 
-        // Not called in src; the missing LuaHelper.Table2Dictionary needs a way to walk a table.
         public Dictionary<object, object> ToDictTable()
         {
             if (!IsAlive) return null;

@@ -78,10 +78,10 @@ namespace LuaInterface
                     if (typeof(Delegate).IsAssignableFrom(t))
                     {
                         // The same function gives the same delegate, so a handler added from Lua (AddOneReceiveCallBack(type, f)) is removed by handing f again.
-                        var made = LuaState.Get(L).delegates;
+                        var delegates = LuaState.Get(L).delegates;
                         (Type, IntPtr) key = (t, LuaDLL.lua_topointer(L, pos));
-                        if (!made.TryGetValue(key, out Delegate made1)) made[key] = made1 = DelegateCreators.Create(t, (LuaFunction)ToVarObject(L, pos), null, false);
-                        return made1;
+                        if (!delegates.TryGetValue(key, out Delegate made)) delegates[key] = made = DelegateCreators.Create(t, (LuaFunction)ToVarObject(L, pos), null, false);
+                        return made;
                     }
                     break;
                 case LuaTypes.UserData:

@@ -262,11 +262,11 @@ namespace GameFramework.Lua
             {
                 if (list[i].IsAlive)
                 {
-                    List<string> list2 = null;
-                    bindedItems.TryGetValue(list[i], out list2);
-                    if (list2 != null)
+                    List<string> names = null;
+                    bindedItems.TryGetValue(list[i], out names);
+                    if (names != null)
                     {
-                        for (int j = 0; j < list2.Count; j++)
+                        for (int j = 0; j < names.Count; j++)
                         {
                             list[i][bindedItems[list[i]][j]] = null;
                         }

@@ -17,7 +17,7 @@ namespace GameFramework.Lua
         {
             get
             {
-                return 30;
+                return ModulePriority.LuaPriority;
             }
         }
 
@@ -184,9 +184,9 @@ namespace GameFramework.Lua
             luaState.DoFile(filename);
         }
 
-        public void DoString(string filename)
+        public void DoString(string chunk)
         {
-            luaState.DoString(filename, "LuaState.cs");
+            luaState.DoString(chunk, "LuaState.cs");
         }
 
         public object[] CallFunction(string funcName, params object[] args)
@@ -203,8 +203,7 @@ namespace GameFramework.Lua
 
         public LuaFunction GetFunction(string funcName)
         {
-            LuaFunction func = luaState.GetFunction(funcName, true);
-            return func;
+            return luaState.GetFunction(funcName, true);
         }
 
         internal override void Update(float elapseSeconds, float realElapseSeconds)
