@@ -11,7 +11,7 @@ namespace GameFramework
     public class AndroidAudioOnceAction : AudioActionBase
     {
         private bool m_IsPause;
-        private int m_AndroidPluginsSoundId;
+        private int m_AndroidStreamId;
         private double m_AudioLength;
         private double m_AfterStartTime;
         private double m_PauseTime;
@@ -26,7 +26,7 @@ namespace GameFramework
         }
         protected override void OnDispose()
         {
-            s_audioSource = null;
+            m_AudioSource = null;
         }
 
         protected override void OnPause(bool isPause)
@@ -39,15 +39,15 @@ namespace GameFramework
             m_PauseTime = TimeManager.GetNowTime();
             m_IsPause = isPause;
 
-            if(m_AndroidPluginsSoundId != 0)
+            if(m_AndroidStreamId != 0)
             {
                 if (isPause)
                 {
-                    AndroidNativeAudio.pause(m_AndroidPluginsSoundId);
+                    AndroidNativeAudio.pause(m_AndroidStreamId);
                 }
                 else
                 {
-                    AndroidNativeAudio.resume(m_AndroidPluginsSoundId);
+                    AndroidNativeAudio.resume(m_AndroidStreamId);
                 }
             }
         }
@@ -57,7 +57,6 @@ namespace GameFramework
             if (audioConfig != null)
             {
                 string resPath = audioConfig.ResPath;
-                AudioMode mode = (AudioMode)audioConfig.Atype;
                 // A config volume of zero or below means full volume.
                 double vol = audioConfig.Vol <= 0 ? 1 : audioConfig.Vol;
 
@@ -85,7 +84,7 @@ namespace GameFramework
                 if (audioID != 0)
                 {
                     streamID = AndroidNativeAudio.play(audioID, 1f, -1f, 1, 0, 1f);
-                    m_AndroidPluginsSoundId = streamID;
+                    m_AndroidStreamId = streamID;
 
                     if (streamID != 0)
                     {
@@ -106,9 +105,9 @@ namespace GameFramework
 
         protected override void OnStop()
         {
-            if (m_AndroidPluginsSoundId != 0)
+            if (m_AndroidStreamId != 0)
             {
-                AndroidNativeAudio.stop(m_AndroidPluginsSoundId);
+                AndroidNativeAudio.stop(m_AndroidStreamId);
             }
 
             // The end callback runs before Dispose tears the action down.
@@ -118,11 +117,11 @@ namespace GameFramework
 
         protected override void RefreshAudioVolume(VoiceType voiceType, float vol)
         {
-            float volume = vol * s_Vol;
+            float volume = vol * m_Vol;
 
-            if (voiceType == s_VoiceType && m_AndroidPluginsSoundId != 0)
+            if (voiceType == m_VoiceType && m_AndroidStreamId != 0)
             {
-                AndroidNativeAudio.setVolume(m_AndroidPluginsSoundId, volume, volume);
+                AndroidNativeAudio.setVolume(m_AndroidStreamId, volume, volume);
             }
         }
 

@@ -18,19 +18,19 @@ namespace GameFramework
         private readonly int m_UpdateId;
         private bool m_Disposed;
 
-        protected AudioSource s_audioSource;
-        protected GameObject s_AudioRoot;
-        protected VoiceType s_VoiceType;
-        protected float s_Vol;
+        protected AudioSource m_AudioSource;
+        protected GameObject m_AudioRoot;
+        protected VoiceType m_VoiceType;
+        protected float m_Vol;
 
         protected AudioActionBase(GameObject root, int audioId, Action<int> startCall, Action<int> endCall)
         {
-            s_AudioRoot = root;
+            m_AudioRoot = root;
             m_AudioId = audioId;
             m_EndCall = endCall;
-            s_VoiceType = audioId >= 1001 ? VoiceType.Music : VoiceType.Sound;
+            m_VoiceType = audioId >= 1001 ? VoiceType.Music : VoiceType.Sound;
             std_audio_data config = StaticData.GetData<std_audio_data>(ConfigType.std_audio, audioId);
-            s_Vol = config == null || config.Vol <= 0 ? 1 : (float)config.Vol;
+            m_Vol = config == null || config.Vol <= 0 ? 1 : (float)config.Vol;
             MsgDispatcher.AddEventListener("GlobalVolumeChange", OnVolumeChange);
             MsgDispatcher.AddEventListener("GamePause", OnGamePause);
             m_UpdateId = UpdateManager.AddHandle(Update);
@@ -38,7 +38,7 @@ namespace GameFramework
             AudioSource source = OnPlay(config);
             if (!m_Disposed)
             {
-                s_audioSource = source;
+                m_AudioSource = source;
                 startCall?.Invoke(audioId);
             }
         }
@@ -53,7 +53,7 @@ namespace GameFramework
 
         protected float GetSettingVolume()
         {
-            return s_VoiceType == VoiceType.Music ? SettingManager.MusicVolume : SettingManager.SoundVolume;
+            return m_VoiceType == VoiceType.Music ? SettingManager.MusicVolume : SettingManager.SoundVolume;
         }
 
         protected int GetAudioGuid()
@@ -94,9 +94,9 @@ namespace GameFramework
         /// <summary>The setting's volume times this sound's own volume.</summary>
         protected virtual void RefreshAudioVolume(VoiceType voiceType, float vol)
         {
-            if (voiceType == s_VoiceType && s_audioSource != null)
+            if (voiceType == m_VoiceType && m_AudioSource != null)
             {
-                s_audioSource.volume = vol * s_Vol;
+                m_AudioSource.volume = vol * m_Vol;
             }
         }
 

@@ -39,8 +39,8 @@ namespace GameFramework
                 
             }
 
-            AudioTools.DestroyAudioSource(s_audioSource);
-            s_audioSource = null;
+            AudioTools.DestroyAudioSource(m_AudioSource);
+            m_AudioSource = null;
         }
         protected override void OnPause(bool isPause)
         {
@@ -69,7 +69,7 @@ namespace GameFramework
                 AudioClip audioClip = AudioTools.LoadAudioClip(resPath);
                 if (audioClip != null)
                 {
-                    AudioSource targetAudio = AudioTools.CreateAudioSource(s_AudioRoot, audioName);
+                    AudioSource targetAudio = AudioTools.CreateAudioSource(m_AudioRoot, audioName);
                     targetAudio.playOnAwake = false;
                     // 2D plays unspatialised; any other mode is fully 3D.
                     targetAudio.spatialBlend = (mode == AudioMode.A2D ? 0 : 1);
@@ -107,9 +107,9 @@ namespace GameFramework
             if (!m_IsFadeEnding)
             {
                 Action onFadeEnd = () =>{
-                    if (s_audioSource != null)
+                    if (m_AudioSource != null)
                     {
-                        s_audioSource.Stop();
+                        m_AudioSource.Stop();
                     }
 
                     OnEndCall();
@@ -120,11 +120,11 @@ namespace GameFramework
 
                 m_IsFadeEnding = true;
 
-                if (s_audioSource != null)
+                if (m_AudioSource != null)
                 {
-                    m_MaxVolume = s_audioSource.volume;
+                    m_MaxVolume = m_AudioSource.volume;
                 }
-                OnFade(s_audioSource, false, onFadeEnd);
+                OnFade(m_AudioSource, false, onFadeEnd);
             }
             else
             {
@@ -136,10 +136,10 @@ namespace GameFramework
 
         protected override void RefreshAudioVolume(VoiceType voiceType, float vol)
         {
-            if (s_VoiceType == voiceType)
+            if (m_VoiceType == voiceType)
             {
                 // Keeps the fade target in step with volume-setting changes for this voice type.
-                m_MaxVolume = vol * s_Vol;
+                m_MaxVolume = vol * m_Vol;
             }
 
             base.RefreshAudioVolume(voiceType, vol);
@@ -217,13 +217,13 @@ namespace GameFramework
         protected override void OnUpdate()
         {
             // Skipped once the fade-out has started, so Stop is not triggered again every frame.
-            if (s_audioSource != null && !m_IsFadeEnding)
+            if (m_AudioSource != null && !m_IsFadeEnding)
             {
                 //淡出停止播放
                 if (m_EndTime <= 0)
                 {
-                    bool isPlaying = s_audioSource.isPlaying;
-                    float nowTime = s_audioSource.time;
+                    bool isPlaying = m_AudioSource.isPlaying;
+                    float nowTime = m_AudioSource.time;
                     // Stops one fade length before the clip ends so the fade-out finishes by then.
                     // For example, a 10 s clip starts fading out at 9 s.
                     float limitTime = m_ClipLenght - (m_FadeTime / 1000f);
@@ -234,7 +234,7 @@ namespace GameFramework
                 }
                 else
                 {
-                    float nowTime = s_audioSource.time;
+                    float nowTime = m_AudioSource.time;
                     
                     // Same margin against the configured end time, e.g. an end of 8 s starts
                     // fading out at 7 s.

@@ -159,7 +159,6 @@ namespace GameFramework
             if (m_AudioLoadQueue.Count > 0)
             {
                 string resPath = m_AudioLoadQueue.Dequeue();
-                string owner = string.Empty;
                 m_TickYield = ResourceManager.Instance.WWWLoadAudioClip(resPath, LoadResRecord);
             }
         }

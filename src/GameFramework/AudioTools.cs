@@ -44,18 +44,14 @@ namespace GameFramework
 
         public static AudioClip LoadAudioClip(string resPath)
         {
-            AudioClip curAudioClip = null;
             // This only reads the cache. The result is null until the loader has recorded the
             // clip.
-            curAudioClip = AudioResManager.Instance.GetAudioClip(resPath);
-            return curAudioClip;
+            return AudioResManager.Instance.GetAudioClip(resPath);
         }
 
         public static int LoadAudioId(string resPath)
         {
-            int curAudioId = 0;
-            curAudioId = AudioResManager.Instance.GetAndroidAudioId(resPath);
-            return curAudioId;
+            return AudioResManager.Instance.GetAndroidAudioId(resPath);
         }
         private const string normalAudio = "Prefabs/Audio/NormalAudio";
     }
