@@ -82,8 +82,7 @@ public class SplitPartData
         {
             for (int t = 0; t < _pendantDatas.Count; ++t)
             {
-                SplitPartData dd = _pendantDatas[t];
-                pendants.Add(dd.name);
+                pendants.Add(_pendantDatas[t].name);
             }
         }
     }

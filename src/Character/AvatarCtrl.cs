@@ -113,10 +113,10 @@ namespace Character
         {
             if (!string.IsNullOrEmpty(aniPath))
             {
-                RuntimeAnimatorController anira = ResourceLoad(aniPath, typeof(RuntimeAnimatorController)) as RuntimeAnimatorController;
-                if (anira != null)
+                RuntimeAnimatorController controller = ResourceLoad(aniPath, typeof(RuntimeAnimatorController)) as RuntimeAnimatorController;
+                if (controller != null)
                 {
-                    animator.runtimeAnimatorController = anira;
+                    animator.runtimeAnimatorController = controller;
                 }
             }
         }
@@ -324,7 +324,7 @@ namespace Character
             animator = this.root_model.GetComponent<Animator>();
             this.root_model.tag = "EntityModel";
 
-            GameFramework.Util.SetLayerRecursively(this.root_model, 0);
+            GameFramework.Util.SetLayerRecursively(this.root_model, LayerDefine.Default);
         }
 
         public void PlayAnimatorClip(int stateEnum)
@@ -603,8 +603,7 @@ namespace Character
             TextAsset ta = ResourceLoad(config_path, typeof(TextAsset)) as TextAsset;
             if (ta != null)
             {
-                SplitPartData portionPackageInfoItem = CymeRio.Json.ToObject<SplitPartData>(ta.text);
-                return portionPackageInfoItem;
+                return CymeRio.Json.ToObject<SplitPartData>(ta.text);
             }
             else
             {

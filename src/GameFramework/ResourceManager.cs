@@ -186,7 +186,6 @@ namespace GameFramework
             AssetBundle back = null;
             if (!isEditorAsset)
             {
-                string atlasName = string.Empty;
                 if (!string.IsNullOrEmpty(abName))
                 {
                     abName = Tools.FilePathHelper.RemoveExName(abName);
@@ -213,7 +212,6 @@ namespace GameFramework
             T back = null;
             if (!isEditorAsset && Application.isPlaying)
             {
-                string atlasName = string.Empty;
                 if (!string.IsNullOrEmpty(abName))
                 {
                     abName = Tools.FilePathHelper.RemoveExName(abName);
@@ -246,7 +244,6 @@ namespace GameFramework
             // file load has finished.
             if (!isEditorAsset)
             {
-                string ResName = string.Empty;
                 if (!string.IsNullOrEmpty(abName))
                 {
                     abName = Tools.FilePathHelper.RemoveExName(abName);
@@ -673,11 +670,11 @@ namespace GameFramework
                 return m_ResDatas[p].assetBundle;
             }
 
-            string reaPath = GamePath.Instance.PlatformFolder + "/" + p;
+            string realPath = GamePath.Instance.PlatformFolder + "/" + p;
             // Dependencies must be loaded before the bundle itself so its cross-bundle references
             // resolve.
             LoadDepends(path);
-            AssetBundle ab = LoadAssetBundle(reaPath);
+            AssetBundle ab = LoadAssetBundle(realPath);
             return ab;
         }
 

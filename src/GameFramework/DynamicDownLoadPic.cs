@@ -78,13 +78,13 @@ namespace GameFramework
         {
             using (var wr = curRequest = new UnityWebRequest(url))
             {
-                var texD1 = new DownloadHandlerTexture(true);
-                wr.downloadHandler = texD1;
+                var textureHandler = new DownloadHandlerTexture(true);
+                wr.downloadHandler = textureHandler;
                 yield return wr.SendWebRequest();
 
                 if (!(wr.isNetworkError || wr.isHttpError))
                 {
-                    _texture2D = texD1.texture;
+                    _texture2D = textureHandler.texture;
                     if (_loadTexture2d!=null)
                     {
                         _loadTexture2d(_texture2D);

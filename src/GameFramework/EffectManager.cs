@@ -89,11 +89,11 @@ namespace GameFramework
         /// <param name="effectLoopType">循环类型 None:判断是否自动循环 Looping:自动循坏 NotLooping：非自动循环</param>
         public int PlayEffect(GameObject root, string widgetPath, GameEffectType gameEffectType = GameEffectType.UI, EffectLoopType effectLoopType = EffectLoopType.None)
         {
-            int effectLayer = 0;
+            int effectLayer = LayerDefine.Default;
             if (gameEffectType == GameEffectType.UI)
             {
                 // UI effects are moved to layer 8; every other type stays on layer 0.
-                effectLayer = 8;
+                effectLayer = LayerDefine.UIEffect;
             }
 
             return PlayEffect(root, widgetPath, effectLayer, effectLoopType, 0);
