@@ -29,8 +29,7 @@ public class CrcVerify
         {
             // osha1 is one shared static instance, so calls should not overlap across threads.
             byte[] hash = osha1.ComputeHash(fileStream);
-            string result = System.Convert.ToBase64String(hash);
-            return result;
+            return System.Convert.ToBase64String(hash);
         }
     }
     //创建SHA1对象

@@ -151,9 +151,7 @@ public class ResDiffHelps
     {
         Dictionary<string, ResHashData> records = new Dictionary<string, ResHashData>();
 
-        List<ResHashData> list = new List<ResHashData>();
-
-        list = d.dataList;
+        List<ResHashData> list = d.dataList;
 
         for (int i = 0; i < list.Count; i++)
         {

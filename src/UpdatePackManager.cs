@@ -26,10 +26,10 @@ public class UpdatePackManager
     private const int DOWN_TYPE_CONFIG_VERIFY = 3;
     private int _mNowDownloadType = DOWN_TYPE_CONFIG;
 
-    private const int Request_ENTRY_INFO = 1;
+    private const int REQUEST_ENTRY_INFO = 1;
     private const int REQUEST_UPDATE_INFO = 2;
     private const int REQUEST_UPDATE_INFO_VERIFY = 3;
-    private int _mNowRequestType = Request_ENTRY_INFO;
+    private int _mNowRequestType = REQUEST_ENTRY_INFO;
     private int _http_download_failed_times = 0;
     private HTTPRequest _mUpdateRequest;
     private string _mUpdateListUrl;
@@ -116,8 +116,7 @@ public class UpdatePackManager
         // Cached on first use. A change to the config value later in the session is not picked up.
         if (_mChannelCdn == null)
         {
-            var web_url = string.Empty;
-            web_url = AppConfig.Instance.GetValue(AppConfigDefine.ChannelCdn) as string;
+            var web_url = AppConfig.Instance.GetValue(AppConfigDefine.ChannelCdn) as string;
             // The CDN base value is expected to end with a separator, because the platform folder
             // is appended directly to it.
             _mChannelCdn = web_url + GamePath.Instance.PlatformFolder + "/";
@@ -154,7 +153,7 @@ public class UpdatePackManager
     {
         GameFramework.Util.Log("检查入口信息.....");
 
-        _mNowRequestType = Request_ENTRY_INFO;
+        _mNowRequestType = REQUEST_ENTRY_INFO;
         _mRequestErrorTips = Localization.Get("HOTFIX_COMMON_3");
 
         // 通过入口配置文件获取cdn路径
@@ -222,7 +221,7 @@ public class UpdatePackManager
                 {
                     string json_str = response.DataAsText.Trim();
 
-                    if (_mNowRequestType == Request_ENTRY_INFO)
+                    if (_mNowRequestType == REQUEST_ENTRY_INFO)
                     {
                         // 检查入口文件
                         ParserEntryJson(json_str);
@@ -451,16 +450,16 @@ public class UpdatePackManager
     {
         // The CRC is set right after Download starts. The updater is assumed to check size and CRC
         // when it finishes.
-        string _mDownKey = cInfo.fileName;
+        string downKey = cInfo.fileName;
         long _length = cInfo.size;
         string crcPramas = cInfo.fileCrc;
 
-        string _mResUrl = cInfo.downUrl + _mDownTimeStamp;
+        string resUrl = cInfo.downUrl + _mDownTimeStamp;
         string savePath = cInfo.saveUrl;
 
-        BestHTTPFileUpdater hotFixDownLoad = new BestHTTPFileUpdater(_mResUrl, savePath, OnVerDownload);
+        BestHTTPFileUpdater hotFixDownLoad = new BestHTTPFileUpdater(resUrl, savePath, OnVerDownload);
 
-        hotFixDownLoad.Download("downKey: " + _mDownKey, 1, false, null, OnVerProgress);
+        hotFixDownLoad.Download("downKey: " + downKey, 1, false, null, OnVerProgress);
         hotFixDownLoad.SetFileCRC(_length, crcPramas);
     }
 
@@ -512,13 +511,13 @@ public class UpdatePackManager
     private void CompareDiffRes()
     {
         string recordFileName = "ResRecord.record";
-        string cdnRecordFile = GamePath.Instance.ConfigPath + recordFileName;
-        string wrapPath = GamePath.Instance.ResourcePath + recordFileName;
+        string lastRecordPath = GamePath.Instance.ConfigPath + recordFileName;
+        string curRecordPath = GamePath.Instance.ResourcePath + recordFileName;
 
         GameFramework.Util.Log("开始对比差异资源文件!");
 
         // 对比差异化文件
-        List<ResHashData> cdnList = ResDiffHelps.Instance.GetDiffList(cdnRecordFile, wrapPath);
+        List<ResHashData> cdnList = ResDiffHelps.Instance.GetDiffList(lastRecordPath, curRecordPath);
         // Entries are filtered before being queued, so a record path such as one with "../" is
         // never downloaded or written.
         RemoveOutsidePaths(cdnList);
@@ -586,11 +585,11 @@ public class UpdatePackManager
     private void VerifyLocalRes()
     {
         string recordFileName = "ResRecord.record";
-        string wrapPath = GamePath.Instance.ResourcePath + recordFileName;
+        string curRecordPath = GamePath.Instance.ResourcePath + recordFileName;
         string gameBinDir = GamePath.Instance.ResourcePath + GamePath.Instance.PlatformFolder;
 
         // 对比差异化文件
-        List<ResHashData> cdnList = ResDiffHelps.Instance.VerifyLocalDiffList(GamePath.Instance.ResourcePath, gameBinDir, wrapPath);
+        List<ResHashData> cdnList = ResDiffHelps.Instance.VerifyLocalDiffList(GamePath.Instance.ResourcePath, gameBinDir, curRecordPath);
         RemoveOutsidePaths(cdnList);
 
         // 切换下载状态
@@ -783,9 +782,9 @@ public class UpdatePackManager
 
     }
 
-    private void OnVerProgress(IAsyncTask db, int downloaded, int length)
+    private void OnVerProgress(IAsyncTask task, int downloaded, int length)
     {
-        BestHTTPDownloader downloader = (BestHTTPDownloader)db;
+        BestHTTPDownloader downloader = (BestHTTPDownloader)task;
 
         // For a resumed download the callback counts only the new part. The offset is added so the
         // UI shows progress over the whole file.
