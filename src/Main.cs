@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using Config = Configs;
-using ToLuaInterop = System.GameProcedureStatus;
+using GameProcedureStatus = System.GameProcedureStatus;
 using GameFramework;
 using GameFramework.Fsm;
 using GameFramework.Procedure;
@@ -66,7 +66,7 @@ public class Main : MonoBehaviour {
         Config.AppConfigMgr.Instance.IsOffline = isOffline;
         Config.AppConfigMgr.Instance.IsResetAccount = isResetAccount;
 
-        var _GameComponent = GameFramework.GameComponent.Instance;
+        _ = GameFramework.GameComponent.Instance;
         SetFrameRate(targetFps);
     }
 
@@ -115,12 +115,12 @@ public class Main : MonoBehaviour {
 
     System.Collections.IEnumerator StartProcedure()
 	{
-        Type procedureType = typeof(ToLuaInterop.ProcedureCheckVersion);
-        ProcedureManager m_ProcedureManager = GameFramework.Utility.GetSystemModule<ProcedureManager>();
-        m_ProcedureManager.Initialize(GameFramework.Utility.GetSystemModule<FsmManager>());
+        Type procedureType = typeof(GameProcedureStatus.ProcedureCheckVersion);
+        ProcedureManager procedureManager = GameFramework.Utility.GetSystemModule<ProcedureManager>();
+        procedureManager.Initialize(GameFramework.Utility.GetSystemModule<FsmManager>());
         // Initialize and StartProcedure are separated by one end of frame.
         yield return GameFramework.Yielders.EndOfFrame;
-        m_ProcedureManager.StartProcedure(procedureType);
+        procedureManager.StartProcedure(procedureType);
 
         logComponent = LogComponent.CreateLogComponent();
         SetLogComponentActive(debug);        

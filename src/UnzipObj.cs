@@ -23,7 +23,7 @@ public class UnzipObj : MonoBehaviour
     float rate;
     int state = 0;//1解压中 2成功解压 3解压出错
     bool res = true;
-    string errorCode = string.Empty;
+    string errorMessage = string.Empty;
 
     void Start()
     {
@@ -50,7 +50,7 @@ public class UnzipObj : MonoBehaviour
         }
         else if (state == 3)
         {
-            SendFail(errorCode);
+            SendFail(errorMessage);
             DestroyClass();
         }
     }
@@ -60,10 +60,10 @@ public class UnzipObj : MonoBehaviour
     /// reads forward, so the file is opened a second time for extraction after the count. A missing
     /// archive sets state 3, and the error is reported on the next Update.
     /// </summary>
-    public void StartUnzip(string path1, string path2)
+    public void StartUnzip(string zipFile, string targetFolder)
     {
-        FileToUpZip = path1;
-        ZipedFolder = path2;
+        FileToUpZip = zipFile;
+        ZipedFolder = targetFolder;
         res = true;
         if (!File.Exists(FileToUpZip))
         {
@@ -162,7 +162,7 @@ public class UnzipObj : MonoBehaviour
         catch (Exception ex)
         {
             state = 3;
-            errorCode = ex.Message;
+            errorMessage = ex.Message;
         }
     }
 

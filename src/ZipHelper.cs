@@ -129,8 +129,8 @@ public class ZipHelper
         // this run.
         string srcFile = zipUrl;
         string targetDirectry = toZipUrl;
-        Uncompress _uc = new Uncompress();
-        bool flag = _uc.UnZip(srcFile, targetDirectry);
+        Uncompress uncompress = new Uncompress();
+        uncompress.UnZip(srcFile, targetDirectry);
     }
 
 }

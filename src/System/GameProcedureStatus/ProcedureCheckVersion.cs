@@ -216,15 +216,15 @@ namespace System.GameProcedureStatus
             string outpath = GamePath.Instance.ResourcePath;
             string path = GamePath.Instance.StreamingAssetsPath + "/res.zip";
             string write_zipPath = outpath + "res.zip";
-            string outPath = outpath + GamePath.Instance.PlatformFolder;
-            if (FileManager.Instance.IsDirectoryExists(outPath))
+            string platformFolderPath = outpath + GamePath.Instance.PlatformFolder;
+            if (FileManager.Instance.IsDirectoryExists(platformFolderPath))
             {
                 // The old folder is removed first so files left over from an earlier version
                 // cannot survive the unzip.
-                FileManager.Instance.DelFolder(outPath);
+                FileManager.Instance.DelFolder(platformFolderPath);
 
             }
-            System.IO.Directory.CreateDirectory(outPath);
+            System.IO.Directory.CreateDirectory(platformFolderPath);
 
             var channelWWW = new WWW(path);
             // Yielding the WWW object once only advances one step when MoveNext is called

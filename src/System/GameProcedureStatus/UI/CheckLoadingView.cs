@@ -18,10 +18,9 @@ namespace System.GameProcedureStatus.UI
         
         public void ChangeStatus(string status)
         {
-            var str = status ;
             if (StatusLabel != null)
             {
-                StatusLabel.text = str+"...";
+                StatusLabel.text = status+"...";
             }
         }
 

@@ -114,11 +114,11 @@ namespace System.GameProcedureStatus.UI
 
             string uiFormAssetName = "prefabs/CheckUpdateView";
 
-             GameObject uiForm_ = ResourceManager.Instance.ResourceLoad<GameObject>(uiFormAssetName);
-            if (uiForm_ != null)
+             GameObject uiFormPrefab = ResourceManager.Instance.ResourceLoad<GameObject>(uiFormAssetName);
+            if (uiFormPrefab != null)
             {
 
-                GameObject go = GlobalUnityEngineAPI.Instantiate<GameObject>(uiForm_);
+                GameObject go = GlobalUnityEngineAPI.Instantiate<GameObject>(uiFormPrefab);
 
                     // The view is parented under the UI root and stretched before its component is
                     // read.
@@ -179,11 +179,11 @@ namespace System.GameProcedureStatus.UI
 
             string uiFormAssetName = "prefabs/DownLoadTipView";
 
-            GameObject uiForm_ = ResourceManager.Instance.ResourceLoad<GameObject>(uiFormAssetName);
-            if (uiForm_ != null)
+            GameObject uiFormPrefab = ResourceManager.Instance.ResourceLoad<GameObject>(uiFormAssetName);
+            if (uiFormPrefab != null)
             {
 
-                GameObject go = GlobalUnityEngineAPI.Instantiate<GameObject>(uiForm_);
+                GameObject go = GlobalUnityEngineAPI.Instantiate<GameObject>(uiFormPrefab);
 
                 this.RestRect(go);
 
@@ -213,16 +213,13 @@ namespace System.GameProcedureStatus.UI
                 var infoStr =
                     string.Format(Localization.Get(UpdateMultiLanguageDefine.HOTFIX_COMMON_201), fileCount, fileSizeStr);
 
-                var verStr_1 = localVer;
-                var verStr_2 = resVer;
-
                 // The local version and the remote version are shown on two lines; for example,
                 // "1.0.2" and "1.0.5" give two formatted lines joined by a newline.
                 var extraInfoStr 
-                    = string.Format(Localization.Get(UpdateMultiLanguageDefine.HOTFIX_COMMON_213), verStr_1);
+                    = string.Format(Localization.Get(UpdateMultiLanguageDefine.HOTFIX_COMMON_213), localVer);
 
                 var extraInfoStr_1
-                    = string.Format(Localization.Get(UpdateMultiLanguageDefine.HOTFIX_COMMON_214), verStr_2);
+                    = string.Format(Localization.Get(UpdateMultiLanguageDefine.HOTFIX_COMMON_214), resVer);
 
                 extraInfoStr =extraInfoStr+ "\n"+extraInfoStr_1;
 
@@ -256,11 +253,11 @@ namespace System.GameProcedureStatus.UI
 
             string uiFormAssetName = "prefabs/NoticeTipView";
 
-            GameObject uiForm_ = ResourceManager.Instance.ResourceLoad<GameObject>(uiFormAssetName);
-            if (uiForm_ != null)
+            GameObject uiFormPrefab = ResourceManager.Instance.ResourceLoad<GameObject>(uiFormAssetName);
+            if (uiFormPrefab != null)
             {
 
-                GameObject go = GlobalUnityEngineAPI.Instantiate<GameObject>(uiForm_);
+                GameObject go = GlobalUnityEngineAPI.Instantiate<GameObject>(uiFormPrefab);
 
                 this.RestRect(go);
 
