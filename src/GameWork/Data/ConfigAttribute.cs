@@ -8,14 +8,14 @@ namespace GameWork.Data
 	{
 		public string AssetPath;
 		public ConfigType CType;
-		public ConfigAttribute(string str)
+		public ConfigAttribute(string assetPath)
 		{
-			this.AssetPath = str;
+			this.AssetPath = assetPath;
 		}
 		
-		public ConfigAttribute(string str, ConfigType cType)
+		public ConfigAttribute(string assetPath, ConfigType cType)
 		{
-			this.AssetPath = str;
+			this.AssetPath = assetPath;
 			this.CType = cType;
 		}
 	}

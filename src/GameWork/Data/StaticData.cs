@@ -34,8 +34,7 @@ namespace GameWork.Data
 		private static void AddOneConfig<T>() where T : class, IConfigData
 		{
 			ConfigAttribute[] customAttributes = (ConfigAttribute[])typeof(T).GetCustomAttributes(typeof(ConfigAttribute), false);
-			bool flag = customAttributes.Length > 0;
-			if (flag)
+			if (customAttributes.Length > 0)
 			{
 				// Loaded with isFillDic false, so no lookup dictionary exists until the first miss
 				// in GetData fills it.
@@ -48,14 +47,12 @@ namespace GameWork.Data
 		{
 			T result = default(T);
 			IConfigData configData = StaticData.GetConfigData(ctype);
-			bool flag = configData != null;
-			if (flag)
+			if (configData != null)
 			{
 				// On a miss the whole dictionary is rebuilt and the lookup tried once more. A key
 				// that is not in the table rebuilds it on every call and still returns null.
 				result = configData.GetData<T>(key);
-				bool flag2 = result == null;
-				if (flag2)
+				if (result == null)
 				{
 					configData.FillDic();
 					result = configData.GetData<T>(key);
@@ -67,8 +64,7 @@ namespace GameWork.Data
 		{
 			List<T> result = null;
 			IConfigData configData = StaticData.GetConfigData(ctype);
-			bool flag = configData != null;
-			if (flag)
+			if (configData != null)
 			{
 				result = configData.GetDataList<T>();
 			}
@@ -77,12 +73,10 @@ namespace GameWork.Data
 		public static IConfigData GetConfigData(ConfigType ctype)
 		{
 			// After OnDispose the table is null, so lookups return null instead of throwing.
-			bool flag = StaticData.StaticDataDic != null && StaticData.StaticDataDic.ContainsKey(ctype);
 			IConfigData result;
-			if (flag)
+			if (StaticData.StaticDataDic != null && StaticData.StaticDataDic.ContainsKey(ctype))
 			{
-				IConfigData configData = StaticData.StaticDataDic[ctype];
-				result = configData;
+				result = StaticData.StaticDataDic[ctype];
 			}
 			else
 			{

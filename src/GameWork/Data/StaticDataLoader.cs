@@ -12,13 +12,10 @@ namespace GameWork.Data
 		{
 			T result = default(T);
 			TextAsset textAsset = ResourceManager.Instance.LoadAssetDataPath<TextAsset>(resPath);
-			bool flag = textAsset != null;
-			if (flag)
+			if (textAsset != null)
 			{
-				string json = textAsset.text;
-				result = LitJson.JsonMapper.ToObject<T>(json);
-				bool flag2 = result != null && isFillDic;
-				if (flag2)
+				result = LitJson.JsonMapper.ToObject<T>(textAsset.text);
+				if (result != null && isFillDic)
 				{
 					result.FillDic();
 				}

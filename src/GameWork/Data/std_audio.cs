@@ -13,8 +13,7 @@ namespace GameWork.Data
 		/// </summary>
 		public void FillDic()
 		{
-			bool flag = this.varList != null;
-			if (flag)
+			if (this.varList != null)
 			{
 				this.varDic = new Dictionary<int, std_audio_data>();
 				for (int i = 0; i < this.varList.Count; i++)
@@ -26,11 +25,10 @@ namespace GameWork.Data
 		}
 		public T GetData<T>(object key) where T : class
 		{
-			T result = (T)((object)null);
+			T result = null;
 			// The key must be a boxed int. A long or any other type throws InvalidCastException.
 			int num = (int)key;
-			bool flag = this.varDic != null && this.varDic.ContainsKey(num);
-			if (flag)
+			if (this.varDic != null && this.varDic.ContainsKey(num))
 			{
 				result = (this.varDic[num] as T);
 			}
@@ -39,8 +37,7 @@ namespace GameWork.Data
 		public List<T> GetDataList<T>() where T : class
 		{
 			List<T> result = null;
-			bool flag = this.varList != null;
-			if (flag)
+			if (this.varList != null)
 			{
 				// This is non-null only when T is exactly std_audio_data, because List<T> is
 				// invariant.

@@ -9,8 +9,7 @@ namespace GameWork.Data
 		public Dictionary<string, std_hotfixLanguage_data> varDic;
 		public void FillDic()
 		{
-			bool flag = this.varList != null;
-			if (flag)
+			if (this.varList != null)
 			{
 				// A row with a null key makes the Dictionary indexer throw. With duplicate keys
 				// the last row wins.
@@ -24,22 +23,20 @@ namespace GameWork.Data
 		}
 		public T GetData<T>(object key) where T : class
 		{
-			T result = (T)((object)null);
+			T result = null;
 			// A null key passes the cast but makes ContainsKey throw. A non-string key throws
 			// InvalidCastException.
-			string key2 = (string)key;
-			bool flag = this.varDic != null && this.varDic.ContainsKey(key2);
-			if (flag)
+			string stringKey = (string)key;
+			if (this.varDic != null && this.varDic.ContainsKey(stringKey))
 			{
-				result = (this.varDic[key2] as T);
+				result = (this.varDic[stringKey] as T);
 			}
 			return result;
 		}
 		public List<T> GetDataList<T>() where T : class
 		{
 			List<T> result = null;
-			bool flag = this.varList != null;
-			if (flag)
+			if (this.varList != null)
 			{
 				// This is null unless T is exactly std_hotfixLanguage_data.
 				result = (this.varList as List<T>);

@@ -9,8 +9,7 @@ namespace GameWork.Data
 		public Dictionary<string, std_language_data> varDic;
 		public void FillDic()
 		{
-			bool flag = this.varList != null;
-			if (flag)
+			if (this.varList != null)
 			{
 				// With duplicate keys the last row wins. A null key throws during the fill.
 				this.varDic = new Dictionary<string, std_language_data>();
@@ -23,21 +22,19 @@ namespace GameWork.Data
 		}
 		public T GetData<T>(object key) where T : class
 		{
-			T result = (T)((object)null);
+			T result = null;
 			// The key must be a non-null string, or the cast or ContainsKey throws.
-			string key2 = (string)key;
-			bool flag = this.varDic != null && this.varDic.ContainsKey(key2);
-			if (flag)
+			string stringKey = (string)key;
+			if (this.varDic != null && this.varDic.ContainsKey(stringKey))
 			{
-				result = (this.varDic[key2] as T);
+				result = (this.varDic[stringKey] as T);
 			}
 			return result;
 		}
 		public List<T> GetDataList<T>() where T : class
 		{
 			List<T> result = null;
-			bool flag = this.varList != null;
-			if (flag)
+			if (this.varList != null)
 			{
 				// This is null unless T is exactly std_language_data.
 				result = (this.varList as List<T>);
