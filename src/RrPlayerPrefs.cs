@@ -67,8 +67,7 @@ public class RrPlayerPrefs
     /// <returns></returns>
     public static string GetUserKey(string key)
     {
-        string userKey = GetUserCodeKey(key, m_UserKey);
-        return userKey;
+        return GetUserCodeKey(key, m_UserKey);
     }
 
     /// <summary>
@@ -80,8 +79,7 @@ public class RrPlayerPrefs
         m_AppendStr.Append(code);
         m_AppendStr.Append("_");
         m_AppendStr.Append(key);
-        string userKey = m_AppendStr.ToString();
-        return userKey;
+        return m_AppendStr.ToString();
     }
 
     /// <summary>
@@ -143,25 +141,25 @@ public class RrPlayerPrefs
     {
         // The unprefixed key is remembered with its prefixed form so that ChangeAllPrefKeys can
         // copy the value later.
-        string userKey = key;
+        string plainKey = key;
         key = GetUserKey(key);
-        SetFloatUseKey(userKey, key);
+        SetFloatUseKey(plainKey, key);
         PlayerPrefs.SetFloat(key, value);
     }
 
     public static void SetInt(string key, int value)
     {
-        string userKey = key;
+        string plainKey = key;
         key = GetUserKey(key);
-        SetIntUseKey(userKey,key);
+        SetIntUseKey(plainKey,key);
         PlayerPrefs.SetInt(key, value);
     }
 
     public static void SetString(string key, string value)
     {
-        string userKey = key;
+        string plainKey = key;
         key = GetUserKey(key);
-        SetStringUseKey(userKey,key);
+        SetStringUseKey(plainKey,key);
         PlayerPrefs.SetString(key, value);
     }
 
@@ -173,7 +171,7 @@ public class RrPlayerPrefs
         // Call this after InitUserKey. The maps are copied first because SetFloat, SetInt and
         // SetString write into the maps while they are being enumerated. The old prefixed entries
         // stay in PlayerPrefs.
-        Dictionary<string, string> tempFolatKeySet = new Dictionary<string, string>(m_AllFloatKeys);
+        Dictionary<string, string> tempFloatKeySet = new Dictionary<string, string>(m_AllFloatKeys);
         Dictionary<string, string> tempIntKeySet = new Dictionary<string, string>(m_AllIntKeys);
         Dictionary<string, string> tempStringKeySet = new Dictionary<string, string>(m_AllStringKeys);
 
@@ -182,7 +180,7 @@ public class RrPlayerPrefs
         m_AllIntKeys.Clear();
         m_AllStringKeys.Clear();
 
-        foreach (KeyValuePair<string, string> pair in tempFolatKeySet)
+        foreach (KeyValuePair<string, string> pair in tempFloatKeySet)
         {
             string key = pair.Key;
             string userKey = pair.Value;

@@ -117,8 +117,7 @@ namespace Configs
             if (!values.ContainsKey(key))
                 return;
 
-            AppConfigData fData = values[key];
-            int removeIndex = fData.index;
+            int removeIndex = values[key].index;
             values.Remove(key);
 
             // Example: removing index 2 from 1,2,3,4 leaves 1,2,3, because the old 3 and 4 both

@@ -171,18 +171,18 @@ namespace Configs
             if (AppConfig.Instance != null)
             {
                 object language = AppConfig.Instance.GetValue(AppConfigDefine.language);
-                object l = AppConfig.Instance.GetValue(AppConfigDefine.log);
+                object logValue = AppConfig.Instance.GetValue(AppConfigDefine.log);
                 if (language != null)
                 {
                     string curLanguage = language as string;
                     Localization.SwitchLanguage(curLanguage);
                 }
-                if (l != null)
+                if (logValue != null)
                 {
                     int loggerLevel = 0;
                     // Numbers are parsed as float, so the boxed value has to be unboxed as float
                     // before it is truncated to int.
-                    loggerLevel = (int)(float)l;
+                    loggerLevel = (int)(float)logValue;
                     Utility.GetSystemModule<GameFramework.Debugger.LogManager>().SetPrintLevel(loggerLevel);
                 }
 
@@ -196,13 +196,12 @@ namespace Configs
         {
             if (!string.IsNullOrEmpty(path))
             {
-                string dst = path;
-                if (!FileManager.Instance.IsFileExists(dst))
+                if (!FileManager.Instance.IsFileExists(path))
                 {
                     return new AppConfig();
                 }
 
-                string str = FileManager.Instance.ReadEncryptText(dst);
+                string str = FileManager.Instance.ReadEncryptText(path);
 
                 AppConfig config = AppConfigMgr.Instance.Str2Config(str);
 
@@ -409,15 +408,13 @@ namespace Configs
             }
 
             string context = string.Empty;
-            string tempData = string.Empty;
             int count = 1;
             int length = list.Count;
             // Writes in dictionary enumeration order, not by index; the index is stored on each
             // line so the order can be rebuilt.
             foreach (var item in list)
             {
-                tempData = GetDataStr(item.Value);
-                context += tempData;
+                context += GetDataStr(item.Value);
                 // Puts a line break between entries but none after the last one.
                 if (count < length) context += "\r\n";
                 count++;
@@ -441,9 +438,7 @@ namespace Configs
         {
             // Format: "key":value    --desc    index=N. This is the line layout that Str2Data
             // reads back.
-            string str = "\"" + d.key + "\":" + GetValueStrByData(d) + "    --" + d.desc + "    index=" + d.index;
-
-            return str;
+            return "\"" + d.key + "\":" + GetValueStrByData(d) + "    --" + d.desc + "    index=" + d.index;
         }
 
         private string GetValueStrByData(AppConfigData d)

@@ -40,10 +40,8 @@ namespace Configs
                 this.fileName = fileName;
                 // FileInfo.Length throws if the file does not exist.
                 FileInfo info = new FileInfo(filePath);
-                long size = info.Length;
-                string fileCrc = CrcVerify.Instance().GetHash(filePath);
-                this.size = size;
-                this.fileCrc = fileCrc;
+                this.size = info.Length;
+                this.fileCrc = CrcVerify.Instance().GetHash(filePath);
             }
         }
 

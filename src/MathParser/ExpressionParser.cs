@@ -71,7 +71,7 @@ namespace MathParser
             {
                 for (int i = 0; i < mc.Count; i++)
                 {
-                    string subStr = mc[i].Value.ToString();
+                    string subStr = mc[i].Value;
                     float tempValue=0;
                     if (!IsFun(subStr))
                     {
@@ -173,8 +173,8 @@ namespace MathParser
             float[] parms = new float[2];
             if (mc.Count > 1)
             {
-                parms[0] = getParmValue(mc[0].Value.ToString());
-                parms[1] = getParmValue(mc[1].Value.ToString());
+                parms[0] = getParmValue(mc[0].Value);
+                parms[1] = getParmValue(mc[1].Value);
                 float result = 0;
                 if (oper == "+")
                 {
@@ -268,7 +268,7 @@ namespace MathParser
                 {
                     for (int i = 0; i < subMc.Count; i++)
                     {
-                        parms.Add(getParmValue(subMc[i].Value.ToString()));
+                        parms.Add(getParmValue(subMc[i].Value));
                     }
                     return GetFunRealResult(funName, parms);
                 }

@@ -30,7 +30,7 @@ namespace Tools
             return Directory.Exists(path);
         }
 
-        public void CheckDirection(string dirPath)
+        public void CheckDirectory(string dirPath)
         {
             Directory.CreateDirectory(dirPath);
         }

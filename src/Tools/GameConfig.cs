@@ -13,35 +13,35 @@ namespace Tools {
 		/// <summary>
 		/// 24 × 60 × 60 = 86400.
 		/// </summary>
-		public static int OnDaySec = 86400;//一天的总秒数
-		public static string GetFullModelPath(string sclipRes)
+		public static int OneDaySec = 86400;//一天的总秒数
+		public static string GetFullModelPath(string resName)
 		{
 			// Null or empty names give null, not the bare folder path.
-			if (string.IsNullOrEmpty(sclipRes))
+			if (string.IsNullOrEmpty(resName))
 			{
 				return null;
 			}
 			// The folder is lower-cased too: "Hero" gives "prefabs/model/role/hero".
-			return (modelPath + sclipRes).ToLower();
+			return (modelPath + resName).ToLower();
 		}
-		public static string GetFullEffectPath(string sclipRes)
+		public static string GetFullEffectPath(string resName)
 		{
-			if (string.IsNullOrEmpty(sclipRes))
+			if (string.IsNullOrEmpty(resName))
 			{
 				return null;
 			}
-			return (effectPath + sclipRes).ToLower();
+			return (effectPath + resName).ToLower();
 		}
 		/// <summary>
 		/// 场景名称
 		/// </summary>
-		public static string GetFullScenePath(string sclipRes)
+		public static string GetFullScenePath(string resName)
 		{
-			if (string.IsNullOrEmpty(sclipRes))
+			if (string.IsNullOrEmpty(resName))
 			{
 				return null;
 			}
-			return (scenePath + sclipRes).ToLower();
+			return (scenePath + resName).ToLower();
 		}
 		public static string GetFootShadow()
 		{

@@ -71,7 +71,7 @@ namespace GameFramework.Debugger
         private void SaveLogFile(string str)
         {
             string dirPath = GamePath.Instance.LogPath;
-            FileManager.Instance.CheckDirection(dirPath);
+            FileManager.Instance.CheckDirectory(dirPath);
             // The u format prints local time unconverted, with a trailing Z.
             string msg = string.Format("[{0:u}][{1}]\r\n{2}", DateTime.Now, "tag", str);
             // A failed write loses the entry instead of throwing into the caller.
