@@ -44,7 +44,7 @@ public abstract class GameTest : IDisposable
     {
         GameFrameEntry.Shutdown();
         const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly;
-        typeof(GameComponent).GetField("m_IsAlvoTo", flags).SetValue(null, false);
+        typeof(GameComponent).GetField("m_IsDestroyed", flags).SetValue(null, false);
         foreach (Type type in typeof(GameComponent).Assembly.GetTypes())
         {
             bool lazy = type.GetProperty("Instance", flags) != null || type.GetMethod("Instance", flags, Type.EmptyTypes) != null;

@@ -19,14 +19,14 @@ namespace GameFramework
         /// Set in OnDestroy. Being static and never cleared here, once any instance is destroyed
         /// Instance returns null for the rest of the run.
         /// </summary>
-        static private bool m_IsAlvoTo = false;
+        static private bool m_IsDestroyed = false;
  
         public static GameComponent Instance
         {
             get
             {
                 //程序关闭后（OnDestroy）不再获取它
-                if (m_IsAlvoTo)
+                if (m_IsDestroyed)
                 {   
                     // Returning null instead of rebuilding keeps calls made during shutdown from
                     // creating a new GameObject and re-running Awake's module setup.
@@ -176,7 +176,7 @@ namespace GameFramework
 
         void OnDestroy()
         {
-            m_IsAlvoTo = true;
+            m_IsDestroyed = true;
 
             m_ModuleDic = null;
 

@@ -31,20 +31,17 @@ namespace GameFramework
 
         public static Object Instantiate(Object original)
         {
-            var obj = Object.Instantiate(original);
-            return obj;
+            return Object.Instantiate(original);
         }
         
         public static T Instantiate<T>(T original) where T : Object
         {
-            var obj = Object.Instantiate(original) as T;
-            return obj;
+            return Object.Instantiate(original);
         }
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            var obj = Object.Instantiate(original, position, rotation) as T;
-            return obj;
+            return Object.Instantiate(original, position, rotation);
         }
         
     }

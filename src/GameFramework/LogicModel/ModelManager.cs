@@ -46,7 +46,7 @@ namespace GameFramework.LogicModel {
         /// </summary>
         public T GetModel<T>() where T : ModelBase
         {
-            T m = null as T;
+            T m = null;
             Type t = typeof(T);
             if (m_ModelDic != null && m_ModelDic.ContainsKey(t))
             {
@@ -67,8 +67,8 @@ namespace GameFramework.LogicModel {
                 object[] attris = type.GetCustomAttributes(typeof(ModelRegister), false);
                 if (attris.Length > 0)
                 {
-                    ModelRegister migAttri = (ModelRegister)attris[0] as ModelRegister;
-                    int initPriority = migAttri.InitPriority;
+                    ModelRegister attri = (ModelRegister)attris[0];
+                    int initPriority = attri.InitPriority;
                     if (typeof(ModelBase).IsAssignableFrom(type) && m_ModelDic != null)
                     {
                         ModelBase mod = Activator.CreateInstance(type) as ModelBase;

@@ -77,7 +77,7 @@ namespace GameFramework.Scene
         {
             get
             {
-                return 70;
+                return ModulePriority.ScenePriority;
             }
         }
         /// <summary>
