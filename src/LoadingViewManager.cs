@@ -55,12 +55,12 @@ public class LoadingViewManager : Singleton<LoadingViewManager>
         TinySDKCallBackCenter.OnLoginEvent += logInBack;
     }
 
-    private void SceneLoadComplete(string m_NowLoadSceneName)
+    private void SceneLoadComplete(string sceneName)
     {
         CloseLoading();  
     }
 
-    private void SceneProgress(string m_NowLoadSceneName, float progres)
+    private void SceneProgress(string sceneName, float progres)
     {
         UpdateProgress(progres);
     }

@@ -10,14 +10,13 @@ using GameFramework.Debugger;
 /// </summary>
 public class LogComponent : MonoBehaviour
 {
-    bool IsDevelopment;
+    bool showLog;
     private Vector2 m_scroll = new Vector2(0f, 180);
 
     private List<string> mLogs = new List<string>();
     private void Start()
     {
-        LogManager lMgr = Utility.GetSystemModule<LogManager>();
-        lMgr.IsDebugLog = true;
+        Utility.GetSystemModule<LogManager>().IsDebugLog = true;
     }
     /// <summary>
     /// Reuses any existing object named "LogComponent", so repeated calls don't build a second
@@ -66,7 +65,7 @@ public class LogComponent : MonoBehaviour
         GUILayout.BeginArea(new Rect(0, 0, 180, 160));
         if (GUILayout.Button("Show Log", GUILayout.Width(180), GUILayout.Height(80)))
         {
-            IsDevelopment = IsDevelopment ? false : true;
+            showLog = showLog ? false : true;
         }
         GUILayout.EndArea();
 
@@ -94,7 +93,7 @@ public class LogComponent : MonoBehaviour
         GUILayout.EndArea();
 
         // The buttons draw every frame. Only the log list depends on the toggle.
-        if (!IsDevelopment) return;
+        if (!showLog) return;
 
         // The list starts at y=180, just under the 160-high button areas.
         GUILayout.BeginArea(new Rect(0,180,Screen.width, Screen.height - 180));

@@ -16,7 +16,7 @@ namespace GameFramework
         public static StringBuilder TempString = new StringBuilder();
         
         /// <summary>
-        /// Nested calls work because the TrimZero arguments are built before the outer Connect
+        /// Nested calls work because the PadZero arguments are built before the outer Connect
         /// clears the builder.
         /// </summary>
         private static string Connect(params string[] strs)
@@ -41,7 +41,7 @@ namespace GameFramework
         /// Pads to two digits: 5 gives "05", 0 gives "00", 12 stays "12". Values of 100 or more
         /// keep all their digits.
         /// </summary>
-        private static string TrimZero(int value)
+        private static string PadZero(int value)
         {
             string time = "00";
             if (value / 10 > 0)
@@ -79,7 +79,7 @@ namespace GameFramework
             time = time % 60;
             int oneSecond = Mathf.FloorToInt(time);
             
-            return Connect(TrimZero(oneHour), ":", TrimZero(oneMin), ":", TrimZero(oneSecond));
+            return Connect(PadZero(oneHour), ":", PadZero(oneMin), ":", PadZero(oneSecond));
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace GameFramework
             time = time % 60;
             int oneSecond = Mathf.FloorToInt(time);
 
-            return Connect(TrimZero(oneHour), ":", TrimZero(oneMin), ":", TrimZero(oneSecond));
+            return Connect(PadZero(oneHour), ":", PadZero(oneMin), ":", PadZero(oneSecond));
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace GameFramework
             time = time % 60;
             int oneSecond = Mathf.FloorToInt(time);
 
-            return Connect(day.ToString(), "day ", TrimZero(oneHour), ":", TrimZero(oneMin), ":", TrimZero(oneSecond));
+            return Connect(day.ToString(), "day ", PadZero(oneHour), ":", PadZero(oneMin), ":", PadZero(oneSecond));
         }
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace GameFramework
             int oneMin = Mathf.FloorToInt(second_time / 60);
             int oneSecond = Mathf.FloorToInt(second_time % 60);
 
-            return Connect(TrimZero(oneMin), ":", TrimZero(oneSecond));
+            return Connect(PadZero(oneMin), ":", PadZero(oneSecond));
         }
     }
 }

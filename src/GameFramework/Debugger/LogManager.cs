@@ -25,7 +25,7 @@ namespace GameFramework.Debugger
         {
             get
             {
-                return 0;
+                return ModulePriority.DebuggerPriority;
             }
         }
 
@@ -181,19 +181,19 @@ namespace GameFramework.Debugger
         }
 
 
-        string GetColorStr(string color, string mat)
+        string GetColorStr(string color, string msg)
         {
             // An empty colour or message is returned without tags.
-            if (string.IsNullOrEmpty(color) || string.IsNullOrEmpty(mat))
+            if (string.IsNullOrEmpty(color) || string.IsNullOrEmpty(msg))
             {
-                return mat;
+                return msg;
             }
-            return string.Format("<color={0}>{1}</color>", color, mat);
+            return string.Format("<color={0}>{1}</color>", color, msg);
         }
 
-        public void SetPrintLevel(int logIndex)
+        public void SetPrintLevel(int level)
         {
-            printLogLevel = logIndex;
+            printLogLevel = level;
         }
 
         public void Log(params object[] msg)

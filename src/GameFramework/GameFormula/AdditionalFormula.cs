@@ -18,11 +18,11 @@ namespace GameFramework.GameFormula
             m_AdditionalFormula[AdditionalFormulaType.SquareCalc] = CalcSquareValue;
         }
 
-        public static BigFloat CalcAdditionalValue(AdditionalFormulaType jettonNumberType, params object[] values)
+        public static BigFloat CalcAdditionalValue(AdditionalFormulaType formulaType, params object[] values)
         {
-            if (m_AdditionalFormula.ContainsKey(jettonNumberType))
+            if (m_AdditionalFormula.ContainsKey(formulaType))
             {
-                return m_AdditionalFormula[jettonNumberType].Invoke(values);
+                return m_AdditionalFormula[formulaType].Invoke(values);
             }
             return 0;
         }
