@@ -37,7 +37,7 @@ namespace GameFramework
         private bool m_IsTasking;
 
 
-        internal override int Priority => 80;
+        internal override int Priority => ModulePriority.PreLoadPriority;
 
         internal override void Start()
         {
